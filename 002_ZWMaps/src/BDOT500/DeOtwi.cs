@@ -1,0 +1,14 @@
+using ZW_Maps.services;
+using ZW_Maps.Decorators;
+using ZwSoft.ZwCAD.DatabaseServices;
+
+namespace ZW_Maps.BDOT500
+{
+    /// <summary>
+    /// Plain outline at weight 0.18.
+    /// </summary>
+    class DeOtwi : DeBDOT500Poligon
+    {
+        public DeOtwi() : base(lineWeight: LineWeight.LineWeight018) { }
+    }
+}

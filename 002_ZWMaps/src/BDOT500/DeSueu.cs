@@ -1,0 +1,46 @@
+using ZwSoft.ZwCAD.Runtime;
+using ZwSoft.ZwCAD.ApplicationServices;
+using ZwSoft.ZwCAD.DatabaseServices;
+using ZwSoft.ZwCAD.EditorInput;
+using ZwSoft.ZwCAD.Geometry;
+using ZwSoft.ZwCAD.Colors;
+using ZW_Maps.Decorators;
+using ZW_Maps.services;
+
+namespace ZW_Maps.BDOT500
+{
+	/// <summary>
+	/// Outline with the 0.18 line weight and the shared red colour.
+	/// </summary>
+	class DeSueu : DePoligon
+	{
+		public DeSueu()
+			: base(LineWeight.LineWeight018)
+		{
+			Add(new DeSUExColor());
+		}
+	}
+
+	/// <summary>
+	/// Text height 1.5 with the label "e".
+	/// </summary>
+	class DeSueu_Description : DeDescription
+	{
+		public DeSueu_Description()
+			: base(1.5, new FixedText("e"))
+		{
+			Add(new DeSUExColor());
+		}
+	}
+
+	class DeSueuPunkt : DePunkt
+	{
+		public DeSueuPunkt()
+			: base(PlugInApplication.pointsRepo.Get("SUEU") as global::BDOT500.Model.BDOT_Punkt)
+		{
+			Add(new DeSUExColor());
+			// The attribute "SUEU" receives the fixed text "e".
+			Add(new DeAttribute("SUEU", new FixedText("e")));
+		}
+	}
+}

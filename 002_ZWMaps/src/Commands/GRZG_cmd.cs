@@ -1,0 +1,30 @@
+namespace ZW_Maps.Commands
+{
+    using BDOT500;
+    using Library;
+    using ZW_Maps.BDOT500;
+    using ZW_Maps.Decorators;
+    using ZW_Maps.services;
+    using ZwSoft.ZwCAD.DatabaseServices;
+    using ZwSoft.ZwCAD.EditorInput;
+    using ZwSoft.ZwCAD.Runtime;
+
+    /// <summary>
+    /// A command with a single mode that inserts the GRZG point symbol.
+    /// </summary>
+    internal class GRZG_cmd : Gis_Obiect_cmd {
+        private GRZG_cmd() {
+            ZWMapsTexts txts = new ZWMapsTexts();
+            this._switches.Add(new Gis_cmd_InsertPoint(new DeGrzgPunkt(), txts));
+        }
+
+        /// <summary>
+        /// Each call builds a new command object, so nothing is carried over from an earlier run.
+        /// </summary>
+        [ZwSoft.ZwCAD.Runtime.CommandMethod("GRZG")]
+        public static void GRZG() {
+            GRZG_cmd cmd = new GRZG_cmd();
+            cmd.Evaluate();
+        }
+    }
+}

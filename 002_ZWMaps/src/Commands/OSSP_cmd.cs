@@ -1,0 +1,29 @@
+namespace ZW_Maps.Commands
+{
+    using BDOT500;
+    using Library;
+    using ZW_Maps.BDOT500;
+    using ZW_Maps.Decorators;
+    using ZW_Maps.services;
+    using ZwSoft.ZwCAD.DatabaseServices;
+    using ZwSoft.ZwCAD.EditorInput;
+    using ZwSoft.ZwCAD.Runtime;
+
+    /// <summary>
+    /// A command with a single mode that inserts the OSSP point symbol.
+    /// </summary>
+    internal class OSSP_cmd : Gis_Obiect_cmd {
+        private OSSP_cmd() {
+            ZWMapsTexts txts = new ZWMapsTexts();
+            this._switches.Add(new Gis_cmd_InsertPoint(new DeOsspPunkt(), txts));
+        }
+        /// <summary>
+        /// Each call builds a new command object, so nothing is carried over from an earlier run.
+        /// </summary>
+        [ZwSoft.ZwCAD.Runtime.CommandMethod("OSSP")]
+        public static void OSSP() {
+            OSSP_cmd cmd = new OSSP_cmd();
+            cmd.Evaluate();
+        }
+    }
+}
