@@ -65,8 +65,12 @@ namespace ZW_Maps
             }
         }
 
+        /// <summary>
+        /// The plug-in's data lies in its own folder.
+        /// </summary>
         public void Initialize()
         {
+            SetAppPath(System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location) + "\\");
         }
 
         public void Terminate()

@@ -5,7 +5,6 @@ using ZW_Maps.services;
 
 using BDOT500.Repo;
 using BDOT500.Model;
-using BDOT500.Rules;
 
 using ZwSoft.ZwCAD.DatabaseServices;
 

@@ -17,7 +17,7 @@ namespace ZW_Maps.BDOT500
             mainPoly.Add(new DeColor(0, 0, 0));
 
             // Only the inner line takes the named linetype from the file.
-            var innerPoly = new DeInternalPoligon(cutterVal: 1f, id: "EGBI_1", linpath: linpath, 
+            var innerPoly = new DeInternalPoligon(offset: 1f, linetype: "EGBI_1", linpath: linpath, 
                 lineWeight: LineWeight.LineWeight018);
             innerPoly.Add(new DeColor(0, 0, 0));
 

@@ -12,7 +12,7 @@ namespace ZW_Maps.BDOT500
     {
         public DeEgbt() : base()
         {
-            var innerPoy = new DeInternalPoligon(cutterVal: 1f, lineWeight: LineWeight.LineWeight018);
+            var innerPoy = new DeInternalPoligon(offset: 1f, lineWeight: LineWeight.LineWeight018);
             innerPoy.Add(new DeColor(0, 0, 0));
 
             var outerPoly = new DePoligon(lineWeight: LineWeight.LineWeight018);

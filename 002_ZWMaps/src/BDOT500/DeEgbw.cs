@@ -15,7 +15,7 @@ namespace ZW_Maps.BDOT500
             var mainPoly = new DePoligon(lineWeight: LineWeight.LineWeight018);
             mainPoly.Add(new DeColor(0, 0, 0));
 
-            var innerPoly = new DeInternalPoligon(cutterVal: 1f, id: "EGBW_1", linpath: linpath, 
+            var innerPoly = new DeInternalPoligon(offset: 1f, linetype: "EGBW_1", linpath: linpath, 
                 lineWeight: LineWeight.LineWeight018);
             innerPoly.Add(new DeColor(0, 0, 0));
 

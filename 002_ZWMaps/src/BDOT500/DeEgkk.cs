@@ -12,7 +12,7 @@ namespace ZW_Maps.BDOT500
     class DeEgkk : DePoligon
     {
         public DeEgkk(string linpath) : base(
-            typeName: "EGKK", 
+            linetype: "EGKK", 
             linpath: linpath, 
             lineWeight: LineWeight.LineWeight018) {
             Add(new DeColor(0x24, 0xbc, 0x24));

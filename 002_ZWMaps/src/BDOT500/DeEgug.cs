@@ -12,7 +12,7 @@ namespace ZW_Maps.BDOT500
     class DeEgug : DePoligon
     {
         public DeEgug(string linpath) : base(
-            typeName:"EGUG", 
+            linetype:"EGUG", 
             linpath: linpath, 
             lineWeight: LineWeight.LineWeight018) {
                 Add(new DeColor(0, 128, 0));

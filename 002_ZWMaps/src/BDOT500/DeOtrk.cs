@@ -36,14 +36,14 @@ namespace ZW_Maps.BDOT500
     class DeOtrkTop : DeBDOT500Poligon
     {
         public DeOtrkTop(string linpath) : base(
-            typeName: "OTRK", linpath: linpath, 
+            linetype: "OTRK", linpath: linpath, 
             lineWeight: LineWeight.LineWeight018) { }
     }
 
     class DeOtrkBottom : DeBDOT500Poligon
     {
         public DeOtrkBottom(string linpath) : base(
-            typeName: "OTRK", linpath: linpath, 
+            linetype: "OTRK", linpath: linpath, 
             lineWeight: LineWeight.LineWeight018) { }
     }
 

@@ -10,7 +10,7 @@ namespace ZW_Maps.BDOT500
     /// </summary>
     class DeOtsi : DeBDOT500Poligon
     {
-        public DeOtsi(string linpath) : base(typeName: "OTSI", linpath: linpath, lineWeight: LineWeight.LineWeight018)
+        public DeOtsi(string linpath) : base(linetype: "OTSI", linpath: linpath, lineWeight: LineWeight.LineWeight018)
         {
         }
     }

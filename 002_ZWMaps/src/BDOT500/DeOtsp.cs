@@ -9,6 +9,6 @@ namespace ZW_Maps.BDOT500
     /// </summary>
     class DeOtsp : DeBDOT500Poligon
     {
-        public DeOtsp(string linetypePath) : base(typeName: "OTSP", linpath: linetypePath, lineWeight: LineWeight.LineWeight018) { }
+        public DeOtsp(string linetypePath) : base(linetype: "OTSP", linpath: linetypePath, lineWeight: LineWeight.LineWeight018) { }
     }
 }

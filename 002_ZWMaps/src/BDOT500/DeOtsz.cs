@@ -9,7 +9,7 @@ namespace ZW_Maps.BDOT500
     /// </summary>
     class DeOtsz : DeBDOT500Poligon
     {
-        public DeOtsz(string linetypePath) : base(typeName: "OTSZ", linpath: linetypePath, lineWeight: LineWeight.LineWeight018)
+        public DeOtsz(string linetypePath) : base(linetype: "OTSZ", linpath: linetypePath, lineWeight: LineWeight.LineWeight018)
         {
 
         }

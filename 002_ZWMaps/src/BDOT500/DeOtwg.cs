@@ -31,14 +31,14 @@ namespace ZW_Maps.BDOT500
     class DeOtwgTop : DeBDOT500Poligon
     {
         public DeOtwgTop(string linpath) : base(
-            typeName: "OTWG", linpath: linpath, 
+            linetype: "OTWG", linpath: linpath, 
             lineWeight: LineWeight.LineWeight018) { }
     }
 
     class DeOtwgBottom : DeBDOT500Poligon
     {
         public DeOtwgBottom(string linpath) : base(
-            typeName: "OTWG", linpath: linpath, 
+            linetype: "OTWG", linpath: linpath, 
             lineWeight: LineWeight.LineWeight018) { }
     }
 

@@ -11,7 +11,7 @@ namespace ZW_Maps.BDOT500
     /// </summary>
     class DeOtwm : DeBDOT500Poligon
     {
-        public DeOtwm(string linpath) : base(typeName: "OTWM", linpath: linpath, lineWeight: LineWeight.LineWeight018) { }
+        public DeOtwm(string linpath) : base(linetype: "OTWM", linpath: linpath, lineWeight: LineWeight.LineWeight018) { }
     }
 
     /// <summary>
@@ -20,7 +20,7 @@ namespace ZW_Maps.BDOT500
     /// </summary>
     class DeOtwmDouble : DeDoubleLine
     {
-        public DeOtwmDouble(string linpath) : base(typeName: "OTWM", linetypePath: linpath, lineWeight: LineWeight.LineWeight018, cutterValue: 1.0)
+        public DeOtwmDouble(string linpath) : base(ltname: "OTWM", linpath: linpath, lineWeight: LineWeight.LineWeight018, scaledDiameter: 1.0)
         {
             this.Add(new DeBDOT500Color());
         }

@@ -31,14 +31,14 @@ namespace ZW_Maps.BDOT500
     class DeOtwwTop : DeBDOT500Poligon
     {
         public DeOtwwTop(string linpath) : base(
-            typeName: "OTWW", linpath: linpath, 
+            linetype: "OTWW", linpath: linpath, 
             lineWeight: LineWeight.LineWeight018) { }
     }
 
     class DeOtwwBottom : DeBDOT500Poligon
     {
         public DeOtwwBottom(string linpath) : base(
-            typeName: "OTWW", linpath: linpath, 
+            linetype: "OTWW", linpath: linpath, 
             lineWeight: LineWeight.LineWeight018) { }
     }
 

@@ -10,7 +10,7 @@ namespace ZW_Maps.BDOT500
     /// </summary>
     class DeOtzi : DePoligon
     {
-        public DeOtzi(string linpath) : base(typeName: "OTZI", linpath: linpath, lineWeight: LineWeight.LineWeight018)
+        public DeOtzi(string linpath) : base(linetype: "OTZI", linpath: linpath, lineWeight: LineWeight.LineWeight018)
         {
             this.Add(new DeBDOT500Color());
         }

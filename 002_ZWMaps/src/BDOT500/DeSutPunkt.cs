@@ -1,6 +1,7 @@
 using ZW_Maps.services;
 using BDOT500.Model;
 using ZW_Maps.Decorators;
+using ZwSoft.ZwCAD.DatabaseServices;
 
 namespace ZW_Maps.BDOT500
 {

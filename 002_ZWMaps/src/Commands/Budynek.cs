@@ -6,7 +6,6 @@ using ZwSoft.ZwCAD.Geometry;
 using ZwSoft.ZwCAD.Runtime;
 using ZWLibrary;
 using ZW_Maps.BDOT500;
-using ZW_Maps.comon;
 using ZW_Maps.Decorators;
 using ZW_Maps.services;
 

@@ -3,7 +3,7 @@ using ZW_Maps.BDOT500;
 using ZwSoft.ZwCAD.Runtime;
 using ZW_Maps.services;
 using Library;
-using ZW_Maps.services.DrawRectangle;
+using static ZW_Maps.services.DrawRectangle;
 
 namespace ZW_Maps.Commands{
 	class EGBO_cmd: Gis_Obiect_cmd{

@@ -39,7 +39,7 @@ namespace ZW_Maps.Commands
             {
                 // Any mode other than naziemny gets the podziemny decorator, which needs the
                 // linetypes path.
-                if (mode == Mode.naziemny)
+                if (mode == Mode.Naziemny)
                 {
                     return new DeEgbu_naziemny();
                 }

@@ -3,7 +3,6 @@ using ZwSoft.ZwCAD.ApplicationServices;
 using ZwSoft.ZwCAD.DatabaseServices;
 using ZwSoft.ZwCAD.EditorInput;
 using ZW_Maps.Decorators;
-using ZW_Maps.comon;
 using ZWLibrary;
 using Library;
 using ZW_Maps.services;

@@ -4,7 +4,6 @@ using ZwSoft.ZwCAD.DatabaseServices;
 using ZwSoft.ZwCAD.EditorInput;
 using ZW_Maps.BDOT500;
 using ZW_Maps.Decorators;
-using ZW_Maps.comon;
 
 namespace ZW_Maps.Commands
 {

@@ -5,7 +5,6 @@ using ZwSoft.ZwCAD.DatabaseServices;
 using ZwSoft.ZwCAD.Geometry;
 using ZW_Maps.Decorators;
 using ZW_Maps.services;
-using ZW_Maps.comon;
 using Library;
 using ZWLibrary;
 using ZW_Maps.BDOT500;

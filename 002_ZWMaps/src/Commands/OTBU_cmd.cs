@@ -33,7 +33,7 @@ namespace ZW_Maps.Commands
             {
                 // Any mode other than naziemny falls to the podziemny style, which needs the line
                 // type path.
-                if (mode == Budynek_cmd.Mode.naziemny)
+                if (mode == Budynek_cmd.Mode.Naziemny)
                     return new DeOtbu_naziemny();
                 else
                     return new DeOtbu_podziemny(PlugInApplication.Appdata.LinetypesPath);

@@ -1,6 +1,5 @@
 using ZwSoft.ZwCAD.Runtime;
 using ZW_Maps.Decorators;
-using ZW_Maps.comon;
 using ZW_Maps.BDOT500;
 
 namespace ZW_Maps.Commands

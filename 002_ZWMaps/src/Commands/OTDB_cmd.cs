@@ -4,7 +4,6 @@ using ZwSoft.ZwCAD.ApplicationServices;
 using ZwSoft.ZwCAD.DatabaseServices;
 using ZW_Maps.BDOT500;
 using ZW_Maps.Decorators;
-using ZW_Maps.comon;
 using ZW_Maps.services;
 using ZWLibrary;
 

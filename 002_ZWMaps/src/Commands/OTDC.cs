@@ -4,7 +4,6 @@ using ZwSoft.ZwCAD.ApplicationServices;
 using ZwSoft.ZwCAD.DatabaseServices;
 using ZwSoft.ZwCAD.Geometry;
 using ZW_Maps.Decorators;
-using ZW_Maps.comon;
 using Library;
 using ZWLibrary;
 using ZW_Maps.services;

@@ -6,7 +6,6 @@ using Library;
 using ZWLibrary;
 using ZW_Maps.services;
 using ZW_Maps.Decorators;
-using ZW_Maps.comon;
 
 namespace ZW_Maps.Commands
 {

@@ -4,7 +4,6 @@ using ZwSoft.ZwCAD.EditorInput;
 using ZwSoft.ZwCAD.Geometry;
 using ZwSoft.ZwCAD.Runtime;
 using ZW_Maps.BDOT500;
-using ZW_Maps.comon;
 using ZW_Maps.Decorators;
 using ZW_Maps.services;
 using ZWLibrary;

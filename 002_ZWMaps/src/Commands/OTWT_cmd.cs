@@ -2,7 +2,7 @@ using ZW_Maps;
 using ZW_Maps.BDOT500;
 using ZW_Maps.services;
 using ZwSoft.ZwCAD.Runtime;
-using ZW_Maps.services.DrawRectangle;
+using static ZW_Maps.services.DrawRectangle;
 
 namespace ZW_Maps.Commands{
 	class OTWT_cmd : Gis_Obiect_cmd

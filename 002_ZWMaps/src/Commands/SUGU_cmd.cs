@@ -3,7 +3,6 @@ using ZW_Maps.Decorators;
 using ZW_Maps.BDOT500;
 using ZwSoft.ZwCAD.Runtime;
 using ZW_Maps.services;
-using ZW_Maps.services.DrawRectangle;
 
 namespace ZW_Maps.Commands
 {
@@ -11,7 +10,7 @@ namespace ZW_Maps.Commands
     /// Command for SUGU: select an existing polygon, insert a point symbol, draw a line with
     /// several labels, draw a polygon, or insert a label.
     /// </summary>
-    class SUGU_cmd : BDOT500.Gis_Obiect_cmd
+    class SUGU_cmd : Gis_Obiect_cmd
     {
 
         private SUGU_cmd()

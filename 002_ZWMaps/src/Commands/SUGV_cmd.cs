@@ -3,14 +3,14 @@ using ZwSoft.ZwCAD.Runtime;
 using ZW_Maps.Decorators;
 using ZW_Maps.BDOT500;
 using ZW_Maps.services;
-using ZW_Maps.services.DrawRectangle;
+using static ZW_Maps.services.DrawRectangle;
 
 namespace ZW_Maps.Commands
 {
     /// <summary>
     /// Command for SUGV: select a polygon, draw a fixed-size rectangle, or insert a label.
     /// </summary>
-    class SUGV_cmd : BDOT500.Gis_Obiect_cmd
+    class SUGV_cmd : Gis_Obiect_cmd
     {
   
         private SUGV_cmd()

@@ -3,7 +3,7 @@ using ZW_Maps.Decorators;
 using ZW_Maps.BDOT500;
 using ZwSoft.ZwCAD.Runtime;
 using ZW_Maps.services;
-using ZW_Maps.services.DrawRectangle;
+using static ZW_Maps.services.DrawRectangle;
 using Library;
 
 namespace ZW_Maps.Commands
@@ -12,7 +12,7 @@ namespace ZW_Maps.Commands
     /// Command for SUKD: select a polygon, draw a rectangular or circular chamber, or insert a
     /// label.
     /// </summary>
-    class SUKD_cmd : BDOT500.Gis_Obiect_cmd
+    class SUKD_cmd : Gis_Obiect_cmd
     {
         /// <summary>
         /// A field is used here so that the constructor and subclasses share one text provider.

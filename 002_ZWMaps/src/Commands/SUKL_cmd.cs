@@ -10,7 +10,7 @@ namespace ZW_Maps.Commands
     /// <summary>
     /// Command for SUKL: select a polygon or draw a line from two points.
     /// </summary>
-    class SUKL_cmd : BDOT500.Gis_Obiect_cmd
+    class SUKL_cmd : Gis_Obiect_cmd
     {
         [CommandMethod("SUKL")]
         public static void SUKL()

@@ -3,7 +3,7 @@ using ZW_Maps.Decorators;
 using ZW_Maps.BDOT500;
 using ZwSoft.ZwCAD.Runtime;
 using ZW_Maps.services;
-using ZW_Maps.services.DrawRectangle;
+using static ZW_Maps.services.DrawRectangle;
 
 namespace ZW_Maps.Commands
 {
@@ -11,7 +11,7 @@ namespace ZW_Maps.Commands
     /// Command for SUKM: select a polygon, insert a point symbol, draw a rectangle, or insert a
     /// label.
     /// </summary>
-    class SUKM_cmd : BDOT500.Gis_Obiect_cmd
+    class SUKM_cmd : Gis_Obiect_cmd
     {
         private SUKM_cmd()
         {

@@ -3,14 +3,14 @@ using ZW_Maps.Decorators;
 using ZW_Maps.BDOT500;
 using ZwSoft.ZwCAD.Runtime;
 using ZW_Maps.services;
-using ZW_Maps.services.DrawRectangle;
+using static ZW_Maps.services.DrawRectangle;
 
 namespace ZW_Maps.Commands
 {
     /// <summary>
     /// Command for SUKN: select a polygon, draw a rectangle, or insert a label.
     /// </summary>
-    class SUKN_cmd : BDOT500.Gis_Obiect_cmd
+    class SUKN_cmd : Gis_Obiect_cmd
     {
         private SUKN_cmd()
         {

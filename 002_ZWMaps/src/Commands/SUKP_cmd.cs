@@ -12,7 +12,7 @@ namespace ZW_Maps.Commands
     /// Line command for SUKP, with single or double line formats and a label that depends on the
     /// value d.
     /// </summary>
-    class SUKP_cmd : BDOT500.Gis_Line_cmd
+    class SUKP_cmd : Gis_Line_cmd
     {
         protected SUKP_cmd(double scale)
             : base(scale, new ZWMapsTexts())

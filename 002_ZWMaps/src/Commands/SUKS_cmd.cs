@@ -9,7 +9,7 @@ namespace ZW_Maps.Commands
     /// <summary>
     /// Command for SUKS: select a polygon, insert a symbol, draw a circle, or insert a label.
     /// </summary>
-    class SUKS_cmd : BDOT500.Gis_Obiect_cmd
+    class SUKS_cmd : Gis_Obiect_cmd
     {
        protected ZW_Maps.services.ZWMapsTexts txts = new ZWMapsTexts();
 

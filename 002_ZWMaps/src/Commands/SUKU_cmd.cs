@@ -9,7 +9,7 @@ namespace ZW_Maps.Commands
     /// <summary>
     /// Command for SUKU, with the same set of switches as SUGU.
     /// </summary>
-    class SUKU_cmd : BDOT500.Gis_Obiect_cmd
+    class SUKU_cmd : Gis_Obiect_cmd
     {
         private SUKU_cmd()
         {

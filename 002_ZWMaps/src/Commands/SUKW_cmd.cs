@@ -9,7 +9,7 @@ namespace ZW_Maps.Commands
     /// <summary>
     /// Command for SUKW. It offers a single switch that inserts a point symbol.
     /// </summary>
-    class SUKW_cmd : BDOT500.Gis_Obiect_cmd
+    class SUKW_cmd : Gis_Obiect_cmd
     {
      
 

@@ -9,7 +9,7 @@ namespace ZW_Maps.Commands
     /// <summary>
     /// Line command for SULL. Every label it produces carries the fixed text "KT".
     /// </summary>
-    class SULL_cmd : BDOT500.Gis_Line_cmd
+    class SULL_cmd : Gis_Line_cmd
     {
         protected SULL_cmd(double scale)
             : base(scale, new ZWMapsTexts())

@@ -9,7 +9,7 @@ namespace ZW_Maps.Commands
     /// <summary>
     /// Line command for SULO, which has no labels.
     /// </summary>
-    class SULO_cmd : BDOT500.Gis_Line_cmd
+    class SULO_cmd : Gis_Line_cmd
     {
         protected SULO_cmd(double scale)
             : base(scale, new ZWMapsTexts())

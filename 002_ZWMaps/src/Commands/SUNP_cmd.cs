@@ -9,7 +9,7 @@ namespace ZW_Maps.Commands
     /// <summary>
     /// Line command for SUNP; its label is built from the value d alone.
     /// </summary>
-    class SUNP_cmd : BDOT500.Gis_Line_cmd
+    class SUNP_cmd : Gis_Line_cmd
     {
         protected SUNP_cmd(double scale)
             : base(scale, new ZWMapsTexts())

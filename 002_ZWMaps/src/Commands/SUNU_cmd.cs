@@ -9,7 +9,7 @@ namespace ZW_Maps.Commands
     /// <summary>
     /// Command for SUNU, with the same set of switches as SUGU.
     /// </summary>
-    class SUNU_cmd : BDOT500.Gis_Obiect_cmd
+    class SUNU_cmd : Gis_Obiect_cmd
     {
         private SUNU_cmd()
         {

@@ -8,7 +8,7 @@ namespace ZW_Maps.Commands
     /// <summary>
     /// Command for SUPB. The base class offers either a polygon or a label.
     /// </summary>
-    class SUPB_cmd : BDOT500.Gis_PoligonOrDescription_cmd
+    class SUPB_cmd : Gis_PoligonOrDescription_cmd
     {
        
         private SUPB_cmd()

@@ -1,9 +1,7 @@
 using BDOT500;
 using ZW_Maps.Decorators;
 using ZW_Maps.BDOT500;
-using ZwSoft.ZwCAD.Dynamic;
 using ZwSoft.ZwCAD.EditorInput;
-using Library.Attributes;
 using ZwSoft.ZwCAD.Runtime;
 using ZW_Maps.services;
 using Library;
@@ -13,7 +11,7 @@ namespace ZW_Maps.Commands
     /// <summary>
     /// Command for SUPK: insert a symbol, select a polygon, or draw a circle.
     /// </summary>
-    class SUPK_cmd : BDOT500.Gis_Obiect_cmd
+    class SUPK_cmd : Gis_Obiect_cmd
     {
         protected ZWMapsTexts txts = new ZWMapsTexts();
 
@@ -39,7 +37,7 @@ namespace ZW_Maps.Commands
       /// <summary>
       /// A circle tool that always passes 0 as the last argument of Gis_cmd_DrawCircle.
       /// </summary>
-      class Gis_cmd_DrawSUPK : BDOT500.Gis_cmd_DrawCircle
+      class Gis_cmd_DrawSUPK : Gis_cmd_DrawCircle
       {
           public Gis_cmd_DrawSUPK(string kword, Decorator decorator, ZW_Maps.services.ZWMapsTexts txts)
               : base(kword, decorator, txts, 0)

@@ -1,7 +1,6 @@
 using BDOT500;
 using ZW_Maps.Decorators;
 using ZW_Maps.BDOT500;
-using Library.Attributes;
 
 using ZwSoft.ZwCAD.Runtime;
 using ZW_Maps.services;
@@ -11,7 +10,7 @@ namespace ZW_Maps.Commands
     /// <summary>
     /// Command for SUPN. It offers a single switch that inserts a point symbol.
     /// </summary>
-    class SUPN_cmd : BDOT500.Gis_Obiect_cmd
+    class SUPN_cmd : Gis_Obiect_cmd
     {
         private SUPN_cmd()
         {

@@ -10,7 +10,7 @@ namespace ZW_Maps.Commands
     /// <summary>
     /// Command for SUPP. It offers a single point-insert switch.
     /// </summary>
-    class SUPP_cmd : BDOT500.Gis_Obiect_cmd
+    class SUPP_cmd : Gis_Obiect_cmd
     {
         /// <summary>
         /// This field initializer runs before the constructor body, so txts is set by the time the

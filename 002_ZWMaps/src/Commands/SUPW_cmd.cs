@@ -1,7 +1,6 @@
 using BDOT500;
 using ZW_Maps.Decorators;
 using ZW_Maps.BDOT500;
-using Library.Attributes;
 using ZwSoft.ZwCAD.EditorInput;
 using ZwSoft.ZwCAD.Runtime;
 using ZwSoft.ZwCAD.DatabaseServices;
@@ -15,7 +14,7 @@ namespace ZW_Maps.Commands
     /// Command for SUPW: select or draw a polygon, insert a round, square or rectangular symbol, or
     /// insert a free-text label.
     /// </summary>
-    class SUPW_cmd : BDOT500.Gis_Obiect_cmd
+    class SUPW_cmd : Gis_Obiect_cmd
     {
         protected ZW_Maps.services.ZWMapsTexts txts = new ZWMapsTexts();
         protected SUPW_cmd()

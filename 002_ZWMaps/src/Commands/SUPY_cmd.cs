@@ -9,7 +9,7 @@ namespace ZW_Maps.Commands
     /// <summary>
     /// Command for SUPY. It offers a single switch that inserts a point symbol.
     /// </summary>
-    class SUPY_cmd : BDOT500.Gis_Obiect_cmd
+    class SUPY_cmd : Gis_Obiect_cmd
     {
         private SUPY_cmd()
         {

@@ -9,7 +9,7 @@ namespace ZW_Maps.Commands
     /// <summary>
     /// Line command for SUSP; its label is built from the value d alone.
     /// </summary>
-    class SUSP_cmd : BDOT500.Gis_Line_cmd
+    class SUSP_cmd : Gis_Line_cmd
     {
         protected SUSP_cmd(double scale)
             : base(scale, new ZWMapsTexts())

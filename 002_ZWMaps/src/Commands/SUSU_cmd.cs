@@ -9,7 +9,7 @@ namespace ZW_Maps.Commands
     /// <summary>
     /// Command for SUSU, with the same set of switches as SUGU.
     /// </summary>
-    class SUSU_cmd : BDOT500.Gis_Obiect_cmd
+    class SUSU_cmd : Gis_Obiect_cmd
     {
         private SUSU_cmd()
         {

@@ -9,7 +9,7 @@ namespace ZW_Maps.Commands
     /// <summary>
     /// Command for SUTK. It offers a single switch that inserts a point symbol.
     /// </summary>
-    class SUTK_cmd : BDOT500.Gis_Obiect_cmd
+    class SUTK_cmd : Gis_Obiect_cmd
     {
    
         private SUTK_cmd()

@@ -1,6 +1,5 @@
 using System;
 
-using ZW_Maps.View;
 
 using ZwSoft.ZwCAD.DatabaseServices;
 

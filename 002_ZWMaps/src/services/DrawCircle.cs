@@ -33,14 +33,14 @@ namespace ZW_Maps.services
         {
             using (Transaction tr = Application.DocumentManager.MdiActiveDocument.TransactionManager.StartTransaction())
             {
-                BlockTableRecord def = Definition(ref tr);
+                BlockTableRecord def = Definition(tr);
 
                 BlockReference symbol = new BlockReference(Point3d.Origin, def.ObjectId);
                 new BlockInserter(symbol, space, tr).Insert();
 
                 // The jig edits the block definition inside this transaction, so it must run
                 // before the commit below.
-                sketch = new JigCircle(symbol, def, ref tr, txts,minR);
+                sketch = new JigCircle(symbol, def, tr, txts,minR);
 
                 if (!sketch.Evaluate())
                 { SketchCanceled(); }

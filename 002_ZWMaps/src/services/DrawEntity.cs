@@ -55,7 +55,7 @@ namespace ZW_Maps.services
             sketch.AsBlock.Erase();
         }
 
-        protected BlockTableRecord Definition(ref Transaction tr)
+        protected BlockTableRecord Definition(Transaction tr)
         {
             // Each sketch gets its own definition named from NamePrefix, so the jig can clear and
             // redraw its contents freely.

@@ -47,12 +47,12 @@ namespace ZW_Maps.services
         {
             using (Transaction tr = Application.DocumentManager.MdiActiveDocument.TransactionManager.StartTransaction())
             {
-                BlockTableRecord def = Definition(ref tr);
+                BlockTableRecord def = Definition(tr);
 
                 BlockReference symbol = new BlockReference(Point3d.Origin, def.ObjectId);
                 new BlockInserter(symbol, space, tr).Insert();
 
-               sketch =new JigRectangle(symbol, def,size, ref tr,txts);
+               sketch =new JigRectangle(symbol, def,size, tr,txts);
 
                 if (!sketch.Evaluate())
                 { SketchCanceled(); }
@@ -74,7 +74,7 @@ namespace ZW_Maps.services
             /// </summary>
             protected bool IsRotated;
 
-            public JigRectangle(BlockReference reference, BlockTableRecord def, RectangleSymbolParams size, ref Transaction tr, ITextProvider ts) : base(reference, def, ref tr, ts)
+            public JigRectangle(BlockReference reference, BlockTableRecord def, RectangleSymbolParams size, Transaction tr, ITextProvider ts) : base(reference, def, tr, ts)
             {
                 this.size = size;
             }

@@ -36,7 +36,7 @@ namespace ZW_Maps.services
         {
             using (Transaction tr = Application.DocumentManager.MdiActiveDocument.TransactionManager.StartTransaction())
             {
-                BlockTableRecord def = Definition(ref tr);
+                BlockTableRecord def = Definition(tr);
                 
                 BlockReference symbol = new BlockReference(Point3d.Origin, def.ObjectId);                
                 new BlockInserter(symbol, space, tr).Insert();
@@ -45,7 +45,7 @@ namespace ZW_Maps.services
                 // redraws act on it.
                 symbolDrawer.Space = def;
 
-                sketch = new JigLamp(symbolDrawer, symbol, def, ref tr, txts);
+                sketch = new JigLamp(symbolDrawer, symbol, def, tr, txts);
 
                 if (!sketch.Evaluate())
                 { SketchCanceled(); }

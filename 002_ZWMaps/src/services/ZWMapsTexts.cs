@@ -20,6 +20,8 @@ namespace ZW_Maps.services {
 			return img.get(ID);
 		}
 
+		public string this[string ID] => get(ID);
+
 		public string get(string ID) {
 			if(resourceManager==null) {
 				initResources();

@@ -75,7 +75,6 @@ namespace ZW_Maps.tests {
             DeEgje de = new DeEgje("b:\\ZWGeo\\Wytyczne\\BDOT500\\Symbole\\BDOT500.lin");
             de.Decorate(rect, ref tr);
 
-            // Decorate sets LineWeight040, so this compares against a different weight.
             ZWAssert.Equals(rect.LineWeight, LineWeight.LineWeight035);
             ZWAssert.Equals(rect.Linetype, "EGJE");
         }

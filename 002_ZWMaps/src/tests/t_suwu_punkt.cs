@@ -5,7 +5,6 @@ using ZW_Maps.BDOT500;
 using ZW_Maps.Decorators;
 using ZW_Maps.services;
 using ZW_Maps.tests;
-using ZW_Maps.View;
 using ZWLibrary;
 using ZWTests;
 using ZwSoft.ZwCAD.Colors;

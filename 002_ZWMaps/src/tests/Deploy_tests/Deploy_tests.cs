@@ -10,9 +10,7 @@ using ZwSoft.ZwCAD.Runtime;
 using global::BDOT500.Model;
 using ZW_Maps.Decorators;
 using ZW_Maps.services;
-using ZW_Maps.View;
 using ZW_Maps.BDOT500;
-using ZW_Maps.PKOB;
 using ZWLibrary;
 using ZWTests;
 

@@ -1,5 +1,4 @@
 using ZW_Maps;
-using ZW_Maps.View;
 using ZWTests;
 
 using global::BDOT500.Model;
