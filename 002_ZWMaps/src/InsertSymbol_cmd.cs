@@ -38,8 +38,9 @@ namespace ZW_Maps
         public override ErrorStatus Evaluate()
         {
             ErrorStatus status  = base.Evaluate();
-            // UserBreak from the base is treated like OK and does not stop insertion.
-            if (status != ErrorStatus.UserBreak && status != ErrorStatus.OK)
+            // The base has no switches, so past the licence check it answers NotOpenForRead; that
+            // and UserBreak are treated like OK and do not stop insertion.
+            if (status != ErrorStatus.UserBreak && status != ErrorStatus.OK && status != ErrorStatus.NotOpenForRead)
             {
                 return status;
             }

@@ -13,12 +13,12 @@ namespace Library
     }
 
     /// <summary>
-    /// The two outcomes that callers compare statuses with.
+    /// The two outcomes that callers compare statuses with: done, or broken off by the user.
     /// </summary>
     public static class Result
     {
         public const ErrorStatus OK = ErrorStatus.OK;
-        public const ErrorStatus Failed = ErrorStatus.Failed;
+        public const ErrorStatus Failed = ErrorStatus.UserBreak;
     }
 }
 

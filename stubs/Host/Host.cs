@@ -51,7 +51,7 @@ namespace ZwHost
             {
                 string line = doc.Pending.Count > 0 ? doc.Pending.Dequeue() : Read(input, output);
                 if (line == null) break;
-                if (line.Trim() == "") continue;
+                if (line.Trim() == "" || line.Trim() == ZwSoft.ZwCAD.EditorInput.Editor.EscWord) continue;
                 if (!commands.TryGetValue(line.Trim(), out var command))
                 {
                     output.WriteLine("Unknown command \"" + line.Trim() + "\".");

@@ -164,17 +164,24 @@ namespace ZwSoft.ZwCAD.EditorInput
         readonly TextReader input;
         readonly TextWriter output;
         int readsAtEnd;
+        bool lineStarted;
 
         internal Editor(Document doc, TextReader input, TextWriter output) { Document = doc; this.input = input; this.output = output; }
 
         public Document Document { get; }
         public Matrix3d CurrentUserCoordinateSystem { get; set; } = Matrix3d.Identity;
 
-        public void WriteMessage(string message) => output.Write(message);
+        public void WriteMessage(string message)
+        {
+            output.Write(message);
+            if (message != "") lineStarted = !message.EndsWith("\n");
+        }
 
         /// <summary>Shows the prompt and returns the next input line; the end of input answers ESC.</summary>
         internal string Ask(string message)
         {
+            if (lineStarted) output.WriteLine();
+            lineStarted = false;
             output.Write(message.TrimStart('\n'));
             string line = input.ReadLine();
             if (line == null)

@@ -43,9 +43,10 @@ namespace ZW_Maps.Commands
         public override PromptStatus Ask(string promptKWords, 
                                          string globalKWords)
         {
-            // Draw does all the prompting; the keyword arguments are ignored.
+            // Draw does all the prompting; the keyword arguments are ignored. Esc in the drawing
+            // ends the command.
             if (Draw() != Result.OK)
-            { return PromptStatus.Error; }
+            { return PromptStatus.Cancel; }
 
             // OK
             return PromptStatus.OK;

@@ -70,9 +70,11 @@ namespace ZW_Maps.Commands
                     tr.Dispose();
                     return error;
                 }
-                this.decorator.Decorate(this.reference, ref tr);
+                // Esc at a question of the decorator, such as an attribute value, ends like Esc
+                // at the placement.
+                ErrorStatus decorated = this.decorator.Decorate(this.reference, ref tr);
                 JigMover mover = NewMover(ref tr);
-                if (!mover.Evaluate()) {
+                if (decorated == ErrorStatus.UserBreak || !mover.Evaluate()) {
                     // The transaction is still committed after a cancel, so the erase is kept and
                     // the result is UserBreak.
                     this.reference.Erase();
