@@ -1,4 +1,5 @@
 using Xunit;
+using ZwSoft.ZwCAD.DatabaseServices;
 
 namespace ZWMaps.Tests
 {
@@ -7,9 +8,9 @@ namespace ZWMaps.Tests
         [Fact]
         public void A_part_of_a_label_offers_the_codes_and_runs_the_chosen_one()
         {
-            var s = Session.Run(":", "budynek", "OTBU", "ESC");
-            Assert.Contains("[EGBU/OTBU]", s.Output);
-            Assert.Contains("Budynek naziemny czy podziemny", s.Output);
+            var s = Session.Licensed(":", "Hydrant", "suwh", "10,5", "ESC");
+            Assert.Contains("[SUPY/SUWH]", s.Output);
+            Assert.Equal("SUWH", Assert.Single(s.All<BlockReference>()).Name);
         }
 
         [Fact]

@@ -1,12 +1,13 @@
+using System.Collections.Generic;
 using System.IO;
-using System.Reflection;
+using System.Linq;
 using ZwSoft.ZwCAD.DatabaseServices;
-using ZW_Maps;
 
 namespace ZWMaps.Tests
 {
     /// <summary>
-    /// One run of the host with the plug-in: the input lines in, the printed session out.
+    /// One run of the host with the plug-in: the input lines in, the printed session and the drawing
+    /// out.
     /// </summary>
     public class Session
     {
@@ -23,5 +24,22 @@ namespace ZWMaps.Tests
             s.Output = output.ToString();
             return s;
         }
+
+        /// <summary>A run with a licence set in the test's own setup.</summary>
+        public static Session Licensed(params string[] lines)
+        {
+            TestLicence.Set();
+            return Run(lines);
+        }
+
+        /// <summary>The entities of model space, or of the named block.</summary>
+        public List<Entity> Entities(string block = null)
+        {
+            var bt = (BlockTable)Drawing.BlockTableId.GetObject(OpenMode.ForRead);
+            var btr = (BlockTableRecord)(block == null ? Drawing.CurrentSpaceId : bt[block]).GetObject(OpenMode.ForRead);
+            return btr.Cast<ObjectId>().Select(id => (Entity)id.GetObject(OpenMode.ForRead)).ToList();
+        }
+
+        public List<T> All<T>(string block = null) where T : Entity => Entities(block).OfType<T>().ToList();
     }
 }

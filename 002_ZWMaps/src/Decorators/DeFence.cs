@@ -19,8 +19,8 @@ namespace ZW_Maps.Decorators
         }
 
         /// <summary>
-        /// Inserts one symbol at the given distance along the axis and records its ID so it can be
-        /// reported in Drawn.
+        /// Inserts one symbol at the given distance along the axis; Insert records its ID once so it
+        /// is reported in Drawn.
         /// </summary>
         protected override ErrorStatus InsertSymbol(double curentDist)
         {
@@ -31,8 +31,6 @@ namespace ZW_Maps.Decorators
             {
                 return r;
             }
-            
-            _items.Add(result.ObjectId);
 
             return ErrorStatus.OK;
         }
