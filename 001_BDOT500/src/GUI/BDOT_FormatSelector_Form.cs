@@ -27,6 +27,7 @@ namespace BDOT500.GUI
         private readonly TreeView tree = new TreeView { Name = "symbols", Dock = DockStyle.Fill, HideSelection = false };
         private readonly Button ok = new Button { Name = "ok", Text = "OK", DialogResult = DialogResult.OK, Enabled = false };
         private readonly Button cancel = new Button { Name = "cancel", Text = "Anuluj", DialogResult = DialogResult.Cancel };
+        private BDOT_Punkt selected;
 
         public BDOT_FormatSelector_Form(SymbolsRepository symbols, BDOT_FormatSelector_mem mem)
         {
@@ -41,9 +42,9 @@ namespace BDOT500.GUI
             AcceptButton = ok;
             CancelButton = cancel;
             filter.TextChanged += (s, e) => Show(new Gis_FilterByKodOrName(symbols, filter.Text, labels).GetFiltered());
-            tree.AfterSelect += (s, e) => ok.Enabled = tree.SelectedNode?.Tag is BDOT_Punkt;
+            tree.AfterSelect += (s, e) => Select(tree.SelectedNode);
             Show(symbols);
-            tree.SelectedNode = Nodes().FirstOrDefault(n => (n.Tag as BDOT_Punkt)?.kod == mem.lastUsedKey);
+            Select(tree.SelectedNode = Nodes().FirstOrDefault(n => (n.Tag as BDOT_Punkt)?.kod == mem.lastUsedKey));
         }
 
         /// <summary>
@@ -51,7 +52,13 @@ namespace BDOT500.GUI
         /// </summary>
         public Gis_Obiect SelectedTemplate
         {
-            get { return tree.SelectedNode?.Tag as BDOT_Punkt; }
+            get { return selected; }
+        }
+
+        private void Select(TreeNode node)
+        {
+            selected = node?.Tag as BDOT_Punkt;
+            ok.Enabled = selected != null;
         }
 
         private void Show(Gis_Obiects items)
