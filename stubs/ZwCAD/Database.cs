@@ -13,11 +13,11 @@ using ZwSoft.ZwCAD.Runtime;
 namespace ZwSoft.ZwCAD.DatabaseServices
 {
     public enum OpenMode { ForRead, ForWrite, ForNotify }
-    public enum FileOpenMode { OpenForReadAndAllShare, OpenForReadAndReadShare }
+    public enum FileOpenMode { OpenForReadAndAllShare }
     public enum DuplicateRecordCloning { Ignore, Replace }
     public enum LineWeight
     {
-        ByLayer = -1, ByBlock = -2, LineWeight000 = 0, LineWeight018 = 18, LineWeight025 = 25, LineWeight035 = 35,
+        ByLayer = -1, ByBlock = -2, LineWeight018 = 18, LineWeight025 = 25, LineWeight035 = 35,
         LineWeight040 = 40, LineWeight050 = 50, LineWeight070 = 70
     }
 
@@ -44,7 +44,6 @@ namespace ZwSoft.ZwCAD.DatabaseServices
         public ObjectIdCollection() { }
         public int Add(ObjectId id) { items.Add(id); return items.Count - 1; }
         public void Remove(ObjectId id) => items.Remove(id);
-        public bool Contains(ObjectId id) => items.Contains(id);
         public int Count => items.Count;
         public ObjectId this[int i] { get => items[i]; set => items[i] = value; }
         public IEnumerator<ObjectId> GetEnumerator() => items.GetEnumerator();
@@ -129,11 +128,7 @@ namespace ZwSoft.ZwCAD.DatabaseServices
     public sealed class BlockTable : SymbolTable { }
     public sealed class LinetypeTable : SymbolTable { }
 
-    public class LinetypeTableRecord : SymbolTableRecord
-    {
-        /// <summary>The description after the name in the .lin file.</summary>
-        public string Comments { get; set; }
-    }
+    public class LinetypeTableRecord : SymbolTableRecord { }
 
     /// <summary>A parameter of a dynamic block, kept by name on the definition and on each reference.</summary>
     public class SmartBlockReferenceProperty
@@ -304,7 +299,6 @@ namespace ZwSoft.ZwCAD.DatabaseServices
         public ObjectId MLStyleDictionaryId { get; }
         public ObjectId ContinuousLinetype { get; }
         public ObjectId ByLayerLinetype { get; }
-        public ObjectId ByBlockLinetype { get; }
         public ObjectId CurrentSpaceId { get; }
 
         public Database(bool buildDefaultDrawing, bool noDocument)
@@ -315,8 +309,7 @@ namespace ZwSoft.ZwCAD.DatabaseServices
             MLStyleDictionaryId = Register(new DBDictionary(), ObjectId.Null);
             CurrentSpaceId = Blocks.Add(new BlockTableRecord { Name = BlockTableRecord.ModelSpace });
             ByLayerLinetype = Linetypes.Add(new LinetypeTableRecord { Name = "ByLayer" });
-            ByBlockLinetype = Linetypes.Add(new LinetypeTableRecord { Name = "ByBlock" });
-            ContinuousLinetype = Linetypes.Add(new LinetypeTableRecord { Name = "Continuous", Comments = "Solid line" });
+            ContinuousLinetype = Linetypes.Add(new LinetypeTableRecord { Name = "Continuous" });
         }
 
         internal BlockTable Blocks => (BlockTable)Get(BlockTableId);
@@ -352,7 +345,7 @@ namespace ZwSoft.ZwCAD.DatabaseServices
                 var head = line.Substring(1).Split(new[] { ',' }, 2);
                 if (!string.Equals(head[0].Trim(), ltname, StringComparison.OrdinalIgnoreCase)) continue;
                 if (!Linetypes.Has(ltname))
-                    Linetypes.Add(new LinetypeTableRecord { Name = head[0].Trim(), Comments = head.Length > 1 ? head[1] : "" });
+                    Linetypes.Add(new LinetypeTableRecord { Name = head[0].Trim() });
                 return;
             }
         }

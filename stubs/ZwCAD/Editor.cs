@@ -12,7 +12,7 @@ using ZwSoft.ZwCAD.Geometry;
 
 namespace ZwSoft.ZwCAD.EditorInput
 {
-    public enum PromptStatus { None = 5000, OK = 5100, Keyword = -5005, Error = -5001, Cancel = -5002, Other = -5003 }
+    public enum PromptStatus { None = 5000, OK = 5100, Keyword = -5005, Error = -5001, Cancel = -5002 }
     public enum SamplerStatus { OK, NoChange, Cancel }
 
     [Flags]
@@ -50,7 +50,6 @@ namespace ZwSoft.ZwCAD.EditorInput
     public sealed class PromptEntityResult : PromptResult
     {
         public ObjectId ObjectId { get; internal set; }
-        public Point3d PickedPoint { get; internal set; }
         internal PromptEntityResult(PromptStatus s, string text = "") : base(s, text) { }
     }
 
@@ -281,7 +280,7 @@ namespace ZwSoft.ZwCAD.EditorInput
                     output.WriteLine(options.RejectMessage);
                     continue;
                 }
-                return new PromptEntityResult(PromptStatus.OK) { ObjectId = picked.ObjectId, PickedPoint = p };
+                return new PromptEntityResult(PromptStatus.OK) { ObjectId = picked.ObjectId };
             }
         }
 

@@ -21,7 +21,6 @@ namespace ZwSoft.ZwCAD.DatabaseServices
         public Color Color { get; set; } = Color.FromColorIndex(ColorMethod.ByLayer, 256);
         public int ColorIndex { get => Color.ColorIndex; set => Color = Color.FromColorIndex(ColorMethod.ByAci, (short)value); }
         public LineWeight LineWeight { get; set; } = LineWeight.ByLayer;
-        public string Layer { get; set; } = "0";
 
         public ObjectId LinetypeId
         {
@@ -29,17 +28,12 @@ namespace ZwSoft.ZwCAD.DatabaseServices
             set => linetypeId = value;
         }
 
-        public string Linetype
-        {
-            get => LinetypeId.IsNull ? "ByLayer" : ((SymbolTableRecord)LinetypeId.GetObject(OpenMode.ForRead)).Name;
-            set => linetypeId = (HostApplicationServices.WorkingDatabase ?? Database).Linetypes[value];
-        }
+        public string Linetype => LinetypeId.IsNull ? "ByLayer" : ((SymbolTableRecord)LinetypeId.GetObject(OpenMode.ForRead)).Name;
 
         public void SetDatabaseDefaults()
         {
             Color = Color.FromColorIndex(ColorMethod.ByLayer, 256);
             LineWeight = LineWeight.ByLayer;
-            Layer = "0";
             linetypeId = ObjectId.Null;
         }
 
@@ -266,7 +260,6 @@ namespace ZwSoft.ZwCAD.DatabaseServices
     {
         public Point3d Start { get; set; }
         public Point3d End { get; set; }
-        public Line() { }
         public Line(Point3d start, Point3d end) { Start = start; End = end; }
         internal override List<Seg> Segs => new List<Seg> { new Seg(Start, End, 0) };
         public override void TransformBy(Matrix3d m) { Start = m.Apply(Start); End = m.Apply(End); }
@@ -285,7 +278,6 @@ namespace ZwSoft.ZwCAD.DatabaseServices
         public double Radius { get; set; }
         public double StartAngle { get; set; }
         public double EndAngle { get; set; }
-        public Arc() { }
         public Arc(Point3d center, double radius, double startAngle, double endAngle)
         { Center = center; Radius = radius; StartAngle = startAngle; EndAngle = endAngle; }
 
@@ -310,9 +302,7 @@ namespace ZwSoft.ZwCAD.DatabaseServices
     {
         public Point3d Center { get; set; }
         public double Radius { get; set; }
-        public Vector3d Normal { get; set; } = Vector3d.ZAxis;
-        public Circle() { }
-        public Circle(Point3d center, Vector3d normal, double radius) { Center = center; Normal = normal; Radius = radius; }
+        public Circle(Point3d center, Vector3d normal, double radius) { Center = center; Radius = radius; }
         internal override bool IsClosedShape => true;
         internal override List<Seg> Segs
         {
@@ -339,7 +329,6 @@ namespace ZwSoft.ZwCAD.DatabaseServices
         public Polyline() { }
         public bool Closed { get; set; }
         public bool Plinegen { get; set; }
-        public double ConstantWidth { get; set; }
         public int NumberOfVertices => vertices.Count;
         internal override bool IsClosedShape => Closed;
 
@@ -349,7 +338,6 @@ namespace ZwSoft.ZwCAD.DatabaseServices
             bulges.Insert(index, bulge);
         }
         public void SetBulgeAt(int index, double bulge) => bulges[index] = bulge;
-        public double GetBulgeAt(int index) => bulges[index];
         public Point2d GetPoint2dAt(int index) => vertices[index];
         public Point3d GetPoint3dAt(int value) => vertices[value].To3d();
 
@@ -509,8 +497,6 @@ namespace ZwSoft.ZwCAD.DatabaseServices
         public string PatternName { get; private set; } = "";
         public double PatternScale { get; set; } = 1;
         public double PatternAngle { get; set; }
-        public int NumberOfLoops => Loops.Count;
-        public bool Evaluated { get; private set; }
 
         public void SetHatchPattern(HatchPatternType patType, string patName) { PatternType = patType; PatternName = patName; }
         public void AppendLoop(HatchLoopTypes loopType, ObjectIdCollection dbObjIds) => Loops.Add(dbObjIds);
@@ -522,7 +508,6 @@ namespace ZwSoft.ZwCAD.DatabaseServices
                 foreach (ObjectId id in loop)
                     if (!(id.GetObject(OpenMode.ForRead) is Curve c) || (c is Polyline p && !p.Closed) || c is Line || c is Arc)
                         throw new Runtime.Exception(ErrorStatus.InvalidInput);
-            Evaluated = true;
         }
 
         public override void TransformBy(Matrix3d m) { PatternAngle += m.Rotation0; PatternScale *= m.Scale0; }
