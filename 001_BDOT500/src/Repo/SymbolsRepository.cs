@@ -16,7 +16,7 @@ namespace BDOT500.Repo
         /// </summary>
         public readonly string Path;
 
-        public SymbolsRepository(string symbolsPath) : base("")
+        public SymbolsRepository(string symbolsPath) : base("Symbole")
         {
             Path = symbolsPath;
             foreach (string dir in Directory.GetDirectories(symbolsPath).OrderBy(d => d, StringComparer.Ordinal))
