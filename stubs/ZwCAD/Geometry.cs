@@ -39,7 +39,6 @@ namespace ZwSoft.ZwCAD.Geometry
         public static Point3d Origin => new Point3d(0, 0, 0);
         public double DistanceTo(Point3d p) => (this - p).Length;
         public bool IsEqualTo(Point3d p) => DistanceTo(p) < 1e-10;
-        public Point3d TransformBy(Matrix3d m) => m.Apply(this);
         public Point2d To2d() => new Point2d(X, Y);
         public static Point3d operator +(Point3d p, Vector3d v) => new Point3d(p.X + v.X, p.Y + v.Y, p.Z + v.Z);
         public static Point3d operator -(Point3d p, Vector3d v) => new Point3d(p.X - v.X, p.Y - v.Y, p.Z - v.Z);
@@ -80,7 +79,6 @@ namespace ZwSoft.ZwCAD.Geometry
             return Math.Acos(Math.Max(-1, Math.Min(1, d)));
         }
         public static Vector3d operator *(Vector3d v, double d) => v.MultiplyBy(d);
-        public static Vector3d operator +(Vector3d a, Vector3d b) => new Vector3d(a.X + b.X, a.Y + b.Y, a.Z + b.Z);
     }
 
     /// <summary>Affine transform of the plane (with Z carried through): x' = A x + t.</summary>
@@ -133,7 +131,6 @@ namespace ZwSoft.ZwCAD.Geometry
         public Point3dCollection() { }
         public int Add(Point3d p) { items.Add(p); return items.Count - 1; }
         public int Count => items.Count;
-        public Point3d this[int i] => items[i];
         public IEnumerator GetEnumerator() => items.GetEnumerator();
     }
 }
