@@ -132,8 +132,8 @@ namespace ZW_Maps
             ucs = doc.Editor.CurrentUserCoordinateSystem;
             Editor ed = doc.Editor;
 
-            // Drag is called twice: once for the position, once for the rotation. A drag result
-            // that is not null always counts as a click, even if its status is Cancel.
+            // Drag is called twice: once for the position, once for the rotation. A cancelled
+            // drag ends the selection; any other result counts as a click.
             while (IsComplete == false) { 
                 PromptResult e = ed.Drag(this);
                 if (e == null)
@@ -141,6 +141,8 @@ namespace ZW_Maps
 			        ZWPrinter.Print(ErrorStatus.InvalidInput);
 					return false;
                 }
+                if (e.Status == PromptStatus.Cancel)
+                { return false; }
                 PointClicked();
             }
             

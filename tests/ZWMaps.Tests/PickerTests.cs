@@ -28,7 +28,7 @@ namespace ZWMaps.Tests
         static T Control<T>(Form form, string name) where T : Control => (T)form.Controls.Find(name, true).Single();
 
         [Fact]
-        public void The_picker_narrows_the_list_places_copies_of_the_choice_and_remembers_it()
+        public void The_picker_narrows_the_list_places_copies_of_the_choice_remembers_it_and_a_new_filter_clears_it()
         {
             int shown = 0;
             WhenShown(form =>
@@ -45,13 +45,17 @@ namespace ZWMaps.Tests
             Assert.Equal(new[] { "SUWH", "SUWH" }, s.All<BlockReference>().Select(b => b.Name));
 
             string preselected = null;
+            bool cleared = false;
             WhenShown(form =>
             {
                 preselected = ((BDOT_Punkt)form.SelectedTemplate).kod;
+                Control<TextBox>(form, "filter").Text = "otrn";
+                cleared = form.SelectedTemplate == null && !Control<Button>(form, "ok").Enabled;
                 Control<Button>(form, "cancel").PerformClick();
             });
             var again = Session.Licensed("BDOT500", "3,3");
             Assert.Equal("SUWH", preselected);
+            Assert.True(cleared);
             Assert.Empty(again.Entities());
         }
 

@@ -10,9 +10,9 @@ namespace ZWMaps.Tests
     public class ShapeTests
     {
         [Fact]
-        public void A_rectangle_chamber_with_its_rotated_symbol_and_label()
+        public void A_rectangle_chamber_with_its_rotated_symbol_and_label_and_Esc_at_a_symbol_leaves_none()
         {
-            var s = Session.Licensed("SUEA", "Rysuj", "10,10", "14,10", "10,12", "Punkt", "20,0", "21,1", "Opis", "30,0", "ESC", "ESC");
+            var s = Session.Licensed("SUEA", "Rysuj", "10,10", "14,10", "10,12", "Punkt", "20,0", "21,1", "Opis", "30,0", "Punkt", "ESC");
             // The temporary sketch block is exploded into the one polyline, and its reference erased.
             var rectangle = Assert.Single(s.All<Polyline>());
             Assert.True(rectangle.Closed);
@@ -29,9 +29,9 @@ namespace ZWMaps.Tests
         static Point2d Round(Point2d p) => new Point2d(Math.Round(p.X, 9), Math.Round(p.Y, 9));
 
         [Fact]
-        public void A_round_object_is_a_circle_with_its_solid_hatch()
+        public void A_round_object_is_a_circle_with_its_solid_hatch_and_Esc_in_the_next_circle_adds_none()
         {
-            var s = Session.Licensed("OTDO", "Rysuj", "10,10", "13,10", "ESC");
+            var s = Session.Licensed("OTDO", "Rysuj", "10,10", "13,10", "Rysuj", "20,0", "ESC");
             var circle = Assert.Single(s.All<Polyline>());
             Assert.Equal(9 * Math.PI, circle.Area, 6);
             Assert.Equal("SOLID", Assert.Single(s.All<Hatch>()).PatternName);
@@ -47,7 +47,7 @@ namespace ZWMaps.Tests
         [Fact]
         public void OTDK_joins_its_circle_and_inner_ring_into_one_block()
         {
-            var s = Session.Licensed("OTDK", "Rysuj", "0,0", "3,0", "ESC");
+            var s = Session.Licensed("OTDK", "Rysuj", "0,0", "3,0", "Rysuj", "20,0", "ESC");
             var block = (BlockReference)Assert.Single(s.Entities());
             Assert.Equal("OTDK1", block.Name);
             var rings = s.All<Polyline>(block.Name).Select(p => Math.Round(p.Area / Math.PI, 6)).OrderBy(a => a);
@@ -61,6 +61,18 @@ namespace ZWMaps.Tests
             var symbol = Assert.Single(s.All<BlockReference>());
             Assert.Equal("EGBO", symbol.Name);
             Assert.Equal(new Point3d(5, 5, 0), symbol.Position);
+        }
+
+        [Fact]
+        public void SUPK_styles_a_picked_outline_and_offers_its_symbol_and_circle_by_keyword()
+        {
+            var s = Session.Licensed("EGBZ", "Rysuj", "0,0", "10,0", "10,10", "0,10", "", "ESC",
+                "SUPK", "10,5", "Symbol", "20,20", "Rysuj", "30,30", "32,30", "ESC");
+            Assert.Contains("[Symbol/Rysuj]", s.Output);
+            var lines = s.All<Polyline>().OrderByDescending(p => p.Area).ToList();
+            Assert.Equal(LineWeight.LineWeight018, lines[0].LineWeight);
+            Assert.Equal(4 * Math.PI, lines[1].Area, 6);
+            Assert.Equal(new Point3d(20, 20, 0), Assert.Single(s.All<BlockReference>()).Position);
         }
 
         [Fact]

@@ -56,6 +56,7 @@ namespace ZWMaps.Tests
             Assert.Equal("SUEM", Assert.Single(one.All<BlockReference>()).Name);
 
             var three = Session.Licensed("SUEO", "3", "10,10", "10,12", "ESC");
+            Assert.DoesNotContain("Error:", three.Output);
             var lamp = Assert.Single(three.All<BlockReference>());
             Assert.Equal("SUEO1", lamp.Name);
             Assert.Equal(new Point3d(10, 10, 0), lamp.Position);

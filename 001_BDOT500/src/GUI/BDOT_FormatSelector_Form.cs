@@ -71,6 +71,7 @@ namespace BDOT500.GUI
             }
             tree.ExpandAll();
             tree.EndUpdate();
+            Select(null);
         }
 
         private TreeNode Node(Gis_Obiect o)

@@ -39,7 +39,7 @@ namespace ZW_Maps.Commands
         /// <param name ="promptKWords">Prompt Keywords</param>
         /// <param name ="globalKWords">ESC Keywords</param>
         /// <returns> {<see cref="PromptStatus.OK"/>,
-        /// <see cref="PromptStatus.Error"/>} </returns>
+        /// <see cref="PromptStatus.Cancel"/>} </returns>
         public override PromptStatus Ask(string promptKWords, 
                                          string globalKWords)
         {

@@ -19,10 +19,10 @@ namespace ZW_Maps.Commands
         {
             // The variable linepath is read here but not passed to any switch.
             var linepath = PlugInApplication.Appdata.LinetypesPath;
-            // The symbol insert is added first, so it comes ahead of selection in the switch
-            // order.
-            _switches.Add(new Gis_cmd_InsertPoint(txts.get("IDS_AsSymbol_KWORD"),new DeSupkPunkt(),txts));
+            // Selection is added first, so its prompt is shown and the symbol and the circle come
+            // under their keywords.
             _switches.Add(new Gis_cmd_SelectPolygon(new DeSupk(), txts));
+            _switches.Add(new Gis_cmd_InsertPoint(txts.get("IDS_AsSymbol_KWORD"),new DeSupkPunkt(),txts));
             _switches.Add(new Gis_cmd_DrawSUPK(txts.get("IDS_DrawPolygon_KWORD"),new DeSupk(), txts));
            
         }

@@ -31,16 +31,17 @@ namespace ZW_Maps.services
 
         protected override void Sketch()
         {
-            using (Transaction tr = Application.DocumentManager.MdiActiveDocument.TransactionManager.StartTransaction())
+            Transaction tr;
+            using (tr = Application.DocumentManager.MdiActiveDocument.TransactionManager.StartTransaction())
             {
-                BlockTableRecord def = Definition(tr);
+                BlockTableRecord def = Definition(ref tr);
 
                 BlockReference symbol = new BlockReference(Point3d.Origin, def.ObjectId);
                 new BlockInserter(symbol, space, tr).Insert();
 
                 // The jig edits the block definition inside this transaction, so it must run
                 // before the commit below.
-                sketch = new JigCircle(symbol, def, tr, txts,minR);
+                sketch = new JigCircle(symbol, def, ref tr, txts,minR);
 
                 if (!sketch.Evaluate())
                 { SketchCanceled(); }

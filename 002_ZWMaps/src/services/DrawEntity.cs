@@ -23,6 +23,7 @@ namespace ZW_Maps.services
 
         public ObjectId Get()
         {
+            _result = ObjectId.Null;
             Sketch();
             return _result;
         }
@@ -42,7 +43,7 @@ namespace ZW_Maps.services
             
             BlockDef def = new BlockDef(definisionEntity.BlockTableRecord);
             
-            // When the explode gives nothing, _result keeps its earlier value.
+            // When the explode gives nothing, _result stays ObjectId.Null.
             if (exploded == null) return;
             if (exploded.Count == 0) return;
 
@@ -55,7 +56,7 @@ namespace ZW_Maps.services
             sketch.AsBlock.Erase();
         }
 
-        protected BlockTableRecord Definition(Transaction tr)
+        protected BlockTableRecord Definition(ref Transaction tr)
         {
             // Each sketch gets its own definition named from NamePrefix, so the jig can clear and
             // redraw its contents freely.

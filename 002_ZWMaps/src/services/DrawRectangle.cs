@@ -45,14 +45,15 @@ namespace ZW_Maps.services
 
         protected override void Sketch()
         {
-            using (Transaction tr = Application.DocumentManager.MdiActiveDocument.TransactionManager.StartTransaction())
+            Transaction tr;
+            using (tr = Application.DocumentManager.MdiActiveDocument.TransactionManager.StartTransaction())
             {
-                BlockTableRecord def = Definition(tr);
+                BlockTableRecord def = Definition(ref tr);
 
                 BlockReference symbol = new BlockReference(Point3d.Origin, def.ObjectId);
                 new BlockInserter(symbol, space, tr).Insert();
 
-               sketch =new JigRectangle(symbol, def,size, tr,txts);
+               sketch =new JigRectangle(symbol, def,size, ref tr,txts);
 
                 if (!sketch.Evaluate())
                 { SketchCanceled(); }
@@ -74,7 +75,7 @@ namespace ZW_Maps.services
             /// </summary>
             protected bool IsRotated;
 
-            public JigRectangle(BlockReference reference, BlockTableRecord def, RectangleSymbolParams size, Transaction tr, ITextProvider ts) : base(reference, def, tr, ts)
+            public JigRectangle(BlockReference reference, BlockTableRecord def, RectangleSymbolParams size, ref Transaction tr, ITextProvider ts) : base(reference, def, ref tr, ts)
             {
                 this.size = size;
             }

@@ -15,7 +15,7 @@ namespace ZW_Maps.services
         double minR;
         double R;
 
-        public JigCircle( BlockReference reference, BlockTableRecord def, Transaction tr, ITextProvider ts, double minR) : base( reference, def, tr, ts)
+        public JigCircle( BlockReference reference, BlockTableRecord def, ref Transaction tr, ITextProvider ts, double minR) : base( reference, def, ref tr, ts)
         {
             R = 1;
             this.minR = minR;

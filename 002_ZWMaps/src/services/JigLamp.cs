@@ -17,7 +17,7 @@ namespace ZW_Maps.services
         
          LampSketch symbolDrawer;
 
-        public JigLamp(LampSketch symbolDrawer, BlockReference reference, BlockTableRecord def, Transaction tr, ITextProvider ts) : base(reference, def, tr, ts)
+        public JigLamp(LampSketch symbolDrawer, BlockReference reference, BlockTableRecord def, ref Transaction tr, ITextProvider ts) : base(reference, def, ref tr, ts)
         {
             // The drawer must share the jig's transaction, since its entities are created and
             // erased in it.

@@ -21,7 +21,7 @@ namespace ZW_Maps.services
         protected bool IsPlaced;
         protected bool IsComplete;
 
-        public JigSketch(Entity entity, BlockTableRecord def, Transaction tr, ITextProvider ts) : base(entity)
+        public JigSketch(Entity entity, BlockTableRecord def, ref Transaction tr, ITextProvider ts) : base(entity)
         {
             this.def = def;
             this.tr = tr;

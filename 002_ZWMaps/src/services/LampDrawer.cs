@@ -34,9 +34,10 @@ namespace ZW_Maps.services
 
         protected override void Sketch()
         {
-            using (Transaction tr = Application.DocumentManager.MdiActiveDocument.TransactionManager.StartTransaction())
+            Transaction tr;
+            using (tr = Application.DocumentManager.MdiActiveDocument.TransactionManager.StartTransaction())
             {
-                BlockTableRecord def = Definition(tr);
+                BlockTableRecord def = Definition(ref tr);
                 
                 BlockReference symbol = new BlockReference(Point3d.Origin, def.ObjectId);                
                 new BlockInserter(symbol, space, tr).Insert();
@@ -45,7 +46,7 @@ namespace ZW_Maps.services
                 // redraws act on it.
                 symbolDrawer.Space = def;
 
-                sketch = new JigLamp(symbolDrawer, symbol, def, tr, txts);
+                sketch = new JigLamp(symbolDrawer, symbol, def, ref tr, txts);
 
                 if (!sketch.Evaluate())
                 { SketchCanceled(); }
