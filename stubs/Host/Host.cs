@@ -1,7 +1,8 @@
 // Stand-in for the CAD host program: loads a plug-in, calls its IExtensionApplication.Initialize(),
 // registers every [CommandMethod] of it (public or not), then reads input lines. A line at the
 // command prompt runs that command; the lines after it answer the command's prompts (see Editor).
-// When the input ends it prints the drawing: each entity of model space with its properties.
+// When the input ends it prints the drawing: each entity of model space with its properties, then,
+// once each, the entities of every block definition that a printed reference uses.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -86,9 +87,19 @@ namespace ZwHost
             output.WriteLine("Drawing:");
             using (var tr = db.TransactionManager.StartTransaction())
             {
-                var space = (BlockTableRecord)tr.GetObject(db.CurrentSpaceId, OpenMode.ForRead);
-                foreach (ObjectId id in space)
-                    output.WriteLine("  " + ((Entity)tr.GetObject(id, OpenMode.ForRead)).Describe());
+                var blocks = new List<ObjectId> { db.CurrentSpaceId };
+                for (int i = 0; i < blocks.Count; i++)
+                {
+                    var space = (BlockTableRecord)tr.GetObject(blocks[i], OpenMode.ForRead);
+                    if (i > 0) output.WriteLine("Block " + space.Name + ":");
+                    foreach (ObjectId id in space)
+                    {
+                        var entity = (Entity)tr.GetObject(id, OpenMode.ForRead);
+                        output.WriteLine("  " + entity.Describe());
+                        if (entity is BlockReference reference && !blocks.Contains(reference.BlockTableRecord))
+                            blocks.Add(reference.BlockTableRecord);
+                    }
+                }
                 tr.Commit();
             }
         }

@@ -50,7 +50,6 @@ namespace ZwSoft.ZwCAD.ApplicationServices
         static readonly Dictionary<string, object> variables = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
         public static DocumentCollection DocumentManager => Core.Application.DocumentManager;
         public static void SetSystemVariable(string name, object value) => variables[name] = value;
-        public static object GetSystemVariable(string name) => variables.TryGetValue(name, out var v) ? v : null;
     }
 }
 

@@ -12,13 +12,12 @@ using ZwSoft.ZwCAD.Runtime;
 
 namespace ZwSoft.ZwCAD.DatabaseServices
 {
-    public enum OpenMode { ForRead, ForWrite, ForNotify }
+    public enum OpenMode { ForRead, ForWrite }
     public enum FileOpenMode { OpenForReadAndAllShare }
     public enum DuplicateRecordCloning { Ignore, Replace }
     public enum LineWeight
     {
-        ByLayer = -1, ByBlock = -2, LineWeight018 = 18, LineWeight025 = 25, LineWeight035 = 35,
-        LineWeight040 = 40, LineWeight050 = 50, LineWeight070 = 70
+        ByLayer, ByBlock, LineWeight018, LineWeight025, LineWeight035, LineWeight050, LineWeight070
     }
 
     public struct ObjectId
@@ -198,10 +197,7 @@ namespace ZwSoft.ZwCAD.DatabaseServices
 
     public sealed class MlineStyleElement
     {
-        public double Offset { get; }
-        public Color Color { get; }
-        public ObjectId LinetypeId { get; }
-        public MlineStyleElement(double offset, Color color, ObjectId linetype) { Offset = offset; Color = color; LinetypeId = linetype; }
+        public MlineStyleElement(double offset, Color color, ObjectId linetype) { }
     }
 
     public sealed class MlineStyleElementCollection : IEnumerable

@@ -12,14 +12,13 @@ using ZwSoft.ZwCAD.Geometry;
 
 namespace ZwSoft.ZwCAD.EditorInput
 {
-    public enum PromptStatus { None = 5000, OK = 5100, Keyword = -5005, Error = -5001, Cancel = -5002 }
+    public enum PromptStatus { None, OK, Keyword, Error, Cancel }
     public enum SamplerStatus { OK, NoChange, Cancel }
 
-    [Flags]
     public enum UserInputControls
     {
-        GovernedByOrthoMode = 1, NullResponseAccepted = 2, Accept3dCoordinates = 128, AnyBlankTerminatesInput = 256,
-        InitialBlankTerminatesInput = 512, GovernedByUCSDetect = 1024, UseBasePointElevation = 8192
+        GovernedByOrthoMode, NullResponseAccepted, Accept3dCoordinates, AnyBlankTerminatesInput,
+        InitialBlankTerminatesInput, GovernedByUCSDetect, UseBasePointElevation
     }
 
     public class PromptResult
@@ -260,7 +259,10 @@ namespace ZwSoft.ZwCAD.EditorInput
             }
         }
 
-        /// <summary>A point picks the nearest entity of the current space; a keyword answers Keyword.</summary>
+        /// <summary>How far from a picked point an entity may lie and still be picked.</summary>
+        public const double PickDistance = 1;
+
+        /// <summary>A point picks the nearest entity of the current space within PickDistance; a keyword answers Keyword.</summary>
         public PromptEntityResult GetEntity(PromptEntityOptions options)
         {
             while (true)
@@ -272,7 +274,7 @@ namespace ZwSoft.ZwCAD.EditorInput
                 if (k != null) return new PromptEntityResult(PromptStatus.Keyword, k);
                 if (!TryPoint(s, out var p)) { output.WriteLine("Invalid selection."); continue; }
                 var space = (BlockTableRecord)Document.Database.CurrentSpaceId.GetObject(OpenMode.ForRead);
-                var picked = space.Entities.OrderBy(e => e.DistanceTo(p)).FirstOrDefault();
+                var picked = space.Entities.Where(e => e.DistanceTo(p) <= PickDistance).OrderBy(e => e.DistanceTo(p)).FirstOrDefault();
                 if (picked == null) { output.WriteLine("Nothing selected."); continue; }
                 var t = picked.GetType();
                 if (options.Allowed.Count > 0 && !options.Allowed.Any(a => a.exact ? a.type == t : a.type.IsAssignableFrom(t)))

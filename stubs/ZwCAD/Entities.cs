@@ -11,9 +11,9 @@ using ZwSoft.ZwCAD.Runtime;
 
 namespace ZwSoft.ZwCAD.DatabaseServices
 {
-    public enum AttachmentPoint { TopLeft = 1, TopCenter, TopRight, MiddleLeft, MiddleCenter, MiddleRight, BottomLeft, BottomCenter, BottomRight }
-    public enum HatchLoopTypes { Default = 0, External = 1, Outermost = 16 }
-    public enum HatchPatternType { UserDefined = 0, PreDefined = 1, CustomDefined = 2 }
+    public enum AttachmentPoint { TopLeft, MiddleCenter, BottomCenter }
+    public enum HatchLoopTypes { Outermost }
+    public enum HatchPatternType { PreDefined, CustomDefined }
 
     public abstract class Entity : DBObject
     {
@@ -127,7 +127,6 @@ namespace ZwSoft.ZwCAD.DatabaseServices
 
         public Point3d StartPoint => Segs.Count == 0 ? Point3d.Origin : Segs[0].P0;
         public Point3d EndPoint => Segs.Count == 0 ? StartPoint : Segs[Segs.Count - 1].P1;
-        public double StartParam => 0;
         public double EndParam => Segs.Count;
 
         /// <summary>Signed area (anticlockwise positive) of the outline closed from end to start.</summary>
@@ -338,7 +337,6 @@ namespace ZwSoft.ZwCAD.DatabaseServices
             bulges.Insert(index, bulge);
         }
         public void SetBulgeAt(int index, double bulge) => bulges[index] = bulge;
-        public Point2d GetPoint2dAt(int index) => vertices[index];
         public Point3d GetPoint3dAt(int value) => vertices[value].To3d();
 
         internal override List<Seg> Segs
@@ -367,7 +365,10 @@ namespace ZwSoft.ZwCAD.DatabaseServices
             if (m.Mirrors) bulges = bulges.Select(b => -b).ToList();
         }
 
-        /// <summary>Each piece moved sideways, joined where neighbouring straight pieces meet.</summary>
+        /// <summary>
+        /// Each piece moved sideways, joined where neighbouring straight pieces meet. Fails with
+        /// InvalidInput when a joined straight piece runs backwards: the offset collapsed the shape.
+        /// </summary>
         public override DBObjectCollection GetOffsetCurves(double offsetDist)
         {
             var segs = Segs.Where(s => s.Length > 1e-12).Select(s => s.Offset(offsetDist)).ToList();
@@ -380,6 +381,13 @@ namespace ZwSoft.ZwCAD.DatabaseServices
                 bool joinPrev = i > 0 || Closed;
                 var prev = segs[(i - 1 + n) % n];
                 pts.Add(joinPrev && !prev.IsArc && !segs[i].IsArc ? Meet(prev, segs[i]) : segs[i].P0);
+            }
+            for (int i = 0; i < n; i++)
+            {
+                var end = i + 1 < n ? pts[i + 1] : Closed ? pts[0] : segs[i].P1;
+                var along = segs[i].P1 - segs[i].P0;
+                if (!segs[i].IsArc && (end.X - pts[i].X) * along.X + (end.Y - pts[i].Y) * along.Y < 0)
+                    throw new Runtime.Exception(ErrorStatus.InvalidInput);
             }
             var pl = (Polyline)Clone();
             pl.vertices = pts.Select(p => p.To2d()).ToList();
@@ -528,7 +536,6 @@ namespace ZwSoft.ZwCAD.DatabaseServices
 
         public Point3d Position { get; set; }
         public double Rotation { get; set; }
-        public double ScaleFactor { get; set; } = 1;
         public ObjectId BlockTableRecord { get; internal set; }
         public AttributeCollection AttributeCollection { get; private set; }
         SmartBlockReferencePropertyCollection props;
@@ -536,8 +543,7 @@ namespace ZwSoft.ZwCAD.DatabaseServices
         public string Name => ((BlockTableRecord)BlockTableRecord.GetObject(OpenMode.ForRead)).Name;
 
         public Matrix3d BlockTransform =>
-            Matrix3d.Displacement(Position - Point3d.Origin) * Matrix3d.Rotation(Rotation, Vector3d.ZAxis, Point3d.Origin) *
-            Matrix3d.Scaling(ScaleFactor, Point3d.Origin);
+            Matrix3d.Displacement(Position - Point3d.Origin) * Matrix3d.Rotation(Rotation, Vector3d.ZAxis, Point3d.Origin);
 
         /// <summary>The dynamic parameters, taken from the definition on first use.</summary>
         public SmartBlockReferencePropertyCollection SmartBlockReferencePropertyCollection
@@ -570,14 +576,14 @@ namespace ZwSoft.ZwCAD.DatabaseServices
 
         public override void TransformBy(Matrix3d m)
         {
-            Position = m.Apply(Position); Rotation += m.Rotation0; ScaleFactor *= m.Scale0;
+            Position = m.Apply(Position); Rotation += m.Rotation0;
             if (Database != null)
                 foreach (var id in AttributeCollection) ((Entity)Database.Get(id)).TransformBy(m);
         }
 
         internal override double DistanceTo(Point3d p) => Position.DistanceTo(p);
         public override string Describe() =>
-            "BlockReference " + Name + " at " + Position + " rotation=" + Deg(Rotation) + (ScaleFactor != 1 ? " scale=" + F(ScaleFactor) : "") + Common() +
+            "BlockReference " + Name + " at " + Position + " rotation=" + Deg(Rotation) + Common() +
             string.Concat(AttributeCollection.Select(id => " " + ((Entity)Database.Get(id)).Describe())) +
             string.Concat(props?.Items.Select(p => " " + p.PropertyName + "=" + p.Value) ?? new string[0]);
     }

@@ -98,8 +98,6 @@ namespace ZwSoft.ZwCAD.Geometry
             return new Matrix3d(cs, -sn, sn, cs,
                 center.X - cs * center.X + sn * center.Y, center.Y - sn * center.X - cs * center.Y);
         }
-        public static Matrix3d Scaling(double f, Point3d center) =>
-            new Matrix3d(f, 0, 0, f, center.X * (1 - f), center.Y * (1 - f));
 
         Matrix3d M => set ? this : Identity;
         internal Point3d Apply(Point3d p)

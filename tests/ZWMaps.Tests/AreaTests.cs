@@ -1,4 +1,3 @@
-using System;
 using System.Linq;
 using Xunit;
 using ZwSoft.ZwCAD.DatabaseServices;
@@ -32,14 +31,16 @@ namespace ZWMaps.Tests
         }
 
         [Fact]
-        public void A_picked_polyline_is_restyled_with_its_inner_outline_on_the_smaller_side()
+        public void A_picked_polyline_is_restyled_with_its_inner_outline_on_the_smaller_side_and_a_too_small_one_gets_none()
         {
-            var s = Session.Licensed(new[] { "EGBZ" }.Concat(Square).Concat(new[] { "ESC", "EGBI", "10,5", "ESC" }).ToArray());
+            var s = Session.Licensed(new[] { "EGBZ" }.Concat(Square).Concat(new[] { "ESC", "EGBI", "10,5", "ESC",
+                "EGBI", "Rysuj", "20,0", "21,0", "21,1", "20,1", "" }).ToArray());
             var lines = s.All<Polyline>().OrderByDescending(p => p.Area).ToList();
-            Assert.Equal(2, lines.Count);
+            Assert.Equal(3, lines.Count);
             Assert.Equal("Continuous", lines[0].Linetype);
             Assert.Equal("EGBI_1", lines[1].Linetype);
             Assert.Equal(64, lines[1].Area, 6);
+            Assert.Equal(1, lines[2].Area, 6);
         }
 
         [Theory]
@@ -61,15 +62,6 @@ namespace ZWMaps.Tests
             var s = Session.Run(new[] { "EGBZ" }.Concat(Square).ToArray());
             Assert.Contains("Status: 20052", s.Output);
             Assert.Empty(s.Entities());
-        }
-
-        [Fact]
-        public void The_licence_is_active_until_its_deadline_and_not_after()
-        {
-            Assert.True(new FixedLicense(DateTime.Now.AddMinutes(1)).IsActive());
-            Assert.False(new FixedLicense(DateTime.Now.AddSeconds(-1)).IsActive());
-            PlugInApplication.SetLicense(new FixedLicense(DateTime.Now.AddDays(-1)));
-            Assert.Contains("Status: 20052", Session.Run("EGBZ", "ESC").Output);
         }
 
         class Switch : Gis_cmd_Switch

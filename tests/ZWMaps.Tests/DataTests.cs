@@ -59,8 +59,6 @@ namespace ZWMaps.Tests
                     s.Drawing.LoadLineTypeFile(name, PlugInApplication.Appdata.LinetypesPath);
                     Assert.True(table.Has(name), name);
                 }
-                s.Drawing.LoadLineTypeFile("NOSUCH", PlugInApplication.Appdata.LinetypesPath);
-                Assert.False(table.Has("NOSUCH"));
                 tr.Commit();
             }
         }

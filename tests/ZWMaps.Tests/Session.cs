@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -28,7 +29,7 @@ namespace ZWMaps.Tests
         /// <summary>A run with a licence set in the test's own setup.</summary>
         public static Session Licensed(params string[] lines)
         {
-            TestLicence.Set();
+            ZW_Maps.PlugInApplication.SetLicense(new ZW_Maps.FixedLicense(DateTime.MaxValue));
             return Run(lines);
         }
 

@@ -16,8 +16,8 @@ namespace ZWMaps.Tests
             // The temporary sketch block is exploded into the one polyline, and its reference erased.
             var rectangle = Assert.Single(s.All<Polyline>());
             Assert.True(rectangle.Closed);
-            Assert.Equal(new[] { new Point2d(10, 10), new Point2d(14, 10), new Point2d(14, 12), new Point2d(10, 12) },
-                Enumerable.Range(0, 4).Select(i => Round(rectangle.GetPoint2dAt(i))));
+            Assert.Equal(new[] { new Point3d(10, 10, 0), new Point3d(14, 10, 0), new Point3d(14, 12, 0), new Point3d(10, 12, 0) },
+                Enumerable.Range(0, 4).Select(i => Round(rectangle.GetPoint3dAt(i))));
             Assert.Equal(LineWeight.LineWeight018, rectangle.LineWeight);
             var symbol = Assert.Single(s.All<BlockReference>());
             Assert.Equal("SUEA", symbol.Name);
@@ -26,13 +26,15 @@ namespace ZWMaps.Tests
             Assert.Equal("T", Assert.Single(s.All<MText>()).Contents);
         }
 
-        static Point2d Round(Point2d p) => new Point2d(Math.Round(p.X, 9), Math.Round(p.Y, 9));
+        static Point3d Round(Point3d p) => new Point3d(Math.Round(p.X, 9), Math.Round(p.Y, 9), 0);
 
         [Fact]
-        public void A_round_object_is_a_circle_with_its_solid_hatch_and_Esc_in_the_next_circle_adds_none()
+        public void A_round_object_is_a_circle_with_its_solid_hatch_Esc_in_the_next_circle_adds_none_and_a_far_pick_none()
         {
-            var s = Session.Licensed("OTDO", "Rysuj", "10,10", "13,10", "Rysuj", "20,0", "ESC");
+            var s = Session.Licensed("OTDO", "Rysuj", "10,10", "13,10", "Rysuj", "20,0", "ESC", "OTDA", "100,0", "ESC");
+            Assert.Contains("Nothing selected.", s.Output);
             var circle = Assert.Single(s.All<Polyline>());
+            Assert.Equal("ByLayer", circle.Linetype);
             Assert.Equal(9 * Math.PI, circle.Area, 6);
             Assert.Equal("SOLID", Assert.Single(s.All<Hatch>()).PatternName);
         }

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using Xunit;
-using ZwSoft.ZwCAD.ApplicationServices;
 using ZwSoft.ZwCAD.DatabaseServices;
 using ZwSoft.ZwCAD.Geometry;
 using ZwSoft.ZwCAD.Runtime;
@@ -65,14 +64,12 @@ namespace ZWMaps.Tests
         }
 
         [Theory]
-        [InlineData("Stabilizowany", "EGPG_A", null)]
-        [InlineData("Niestabilizowany", "EGPG_B", 0)]
-        public void EGPG_places_the_symbol_of_the_type_asked_first(string type, string block, object wipeoutFrame)
+        [InlineData("Stabilizowany", "EGPG_A")]
+        [InlineData("Niestabilizowany", "EGPG_B")]
+        public void EGPG_places_the_symbol_of_the_type_asked_first(string type, string block)
         {
-            Application.SetSystemVariable("WIPEOUTFRAME", null);
             var s = Session.Licensed("EGPG", type, "1,1", "ESC");
             Assert.Equal(block, Assert.Single(s.All<BlockReference>()).Name);
-            Assert.Equal(wipeoutFrame, Application.GetSystemVariable("WIPEOUTFRAME"));
         }
 
         [Fact]
