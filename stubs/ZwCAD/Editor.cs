@@ -274,8 +274,8 @@ namespace ZwSoft.ZwCAD.EditorInput
                 if (k != null) return new PromptEntityResult(PromptStatus.Keyword, k);
                 if (!TryPoint(s, out var p)) { output.WriteLine("Invalid selection."); continue; }
                 var space = (BlockTableRecord)Document.Database.CurrentSpaceId.GetObject(OpenMode.ForRead);
-                var picked = space.Entities.Where(e => e.DistanceTo(p) <= PickDistance).OrderBy(e => e.DistanceTo(p)).FirstOrDefault();
-                if (picked == null) { output.WriteLine("Nothing selected."); continue; }
+                var picked = space.Entities.OrderBy(e => e.DistanceTo(p)).FirstOrDefault();
+                if (picked == null || picked.DistanceTo(p) > PickDistance) { output.WriteLine("Nothing selected."); continue; }
                 var t = picked.GetType();
                 if (options.Allowed.Count > 0 && !options.Allowed.Any(a => a.exact ? a.type == t : a.type.IsAssignableFrom(t)))
                 {

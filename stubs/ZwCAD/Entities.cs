@@ -286,7 +286,7 @@ namespace ZwSoft.ZwCAD.DatabaseServices
         public override void TransformBy(Matrix3d m)
         {
             double rot = m.Rotation0;
-            Center = m.Apply(Center); Radius *= m.Scale0; StartAngle += rot; EndAngle += rot;
+            Center = m.Apply(Center); StartAngle += rot; EndAngle += rot;
         }
         public override DBObjectCollection GetOffsetCurves(double d)
         {
@@ -311,7 +311,7 @@ namespace ZwSoft.ZwCAD.DatabaseServices
                 return new List<Seg> { new Seg(a, b, 1), new Seg(b, a, 1) };
             }
         }
-        public override void TransformBy(Matrix3d m) { Center = m.Apply(Center); Radius *= m.Scale0; }
+        public override void TransformBy(Matrix3d m) => Center = m.Apply(Center);
         public override DBObjectCollection GetOffsetCurves(double d)
         {
             var c = (Circle)Clone(); c.Radius += d;
@@ -362,7 +362,6 @@ namespace ZwSoft.ZwCAD.DatabaseServices
         public override void TransformBy(Matrix3d m)
         {
             vertices = vertices.Select(v => m.Apply(v.To3d()).To2d()).ToList();
-            if (m.Mirrors) bulges = bulges.Select(b => -b).ToList();
         }
 
         /// <summary>
@@ -382,17 +381,18 @@ namespace ZwSoft.ZwCAD.DatabaseServices
                 var prev = segs[(i - 1 + n) % n];
                 pts.Add(joinPrev && !prev.IsArc && !segs[i].IsArc ? Meet(prev, segs[i]) : segs[i].P0);
             }
+            if (!Closed) pts.Add(segs[n - 1].P1);
             for (int i = 0; i < n; i++)
             {
-                var end = i + 1 < n ? pts[i + 1] : Closed ? pts[0] : segs[i].P1;
+                var piece = pts[(i + 1) % pts.Count] - pts[i];
                 var along = segs[i].P1 - segs[i].P0;
-                if (!segs[i].IsArc && (end.X - pts[i].X) * along.X + (end.Y - pts[i].Y) * along.Y < 0)
+                if (!segs[i].IsArc && piece.X * along.X + piece.Y * along.Y < 0)
                     throw new Runtime.Exception(ErrorStatus.InvalidInput);
             }
             var pl = (Polyline)Clone();
             pl.vertices = pts.Select(p => p.To2d()).ToList();
             pl.bulges = segs.Select(s => s.Bulge).ToList();
-            if (!Closed) { pl.vertices.Add(segs[n - 1].P1.To2d()); pl.bulges.Add(0); }
+            if (!Closed) pl.bulges.Add(0);
             r.Add(pl);
             return r;
         }
@@ -433,7 +433,7 @@ namespace ZwSoft.ZwCAD.DatabaseServices
         public double Rotation { get; set; }
         public override void TransformBy(Matrix3d m)
         {
-            Position = m.Apply(Position); Rotation += m.Rotation0; Height *= m.Scale0;
+            Position = m.Apply(Position); Rotation += m.Rotation0;
         }
         internal override double DistanceTo(Point3d p) => Position.DistanceTo(p);
         public override string Describe() =>
@@ -489,7 +489,7 @@ namespace ZwSoft.ZwCAD.DatabaseServices
         public bool BackgroundFill { get; set; }
         public override void TransformBy(Matrix3d m)
         {
-            Location = m.Apply(Location); Rotation += m.Rotation0; TextHeight *= m.Scale0;
+            Location = m.Apply(Location); Rotation += m.Rotation0;
         }
         internal override double DistanceTo(Point3d p) => Location.DistanceTo(p);
         public override string Describe() =>
@@ -518,7 +518,7 @@ namespace ZwSoft.ZwCAD.DatabaseServices
                         throw new Runtime.Exception(ErrorStatus.InvalidInput);
         }
 
-        public override void TransformBy(Matrix3d m) { PatternAngle += m.Rotation0; PatternScale *= m.Scale0; }
+        public override void TransformBy(Matrix3d m) => PatternAngle += m.Rotation0;
         internal override double DistanceTo(Point3d p) => Loops.SelectMany(l => l).Select(id => (id.Db?.Find(id) as Entity)?.DistanceTo(p) ?? double.MaxValue).DefaultIfEmpty(double.MaxValue).Min();
         public override string Describe() =>
             "Hatch pattern=" + PatternName + " (" + PatternType + ") scale=" + F(PatternScale) + " angle=" + Deg(PatternAngle) +

@@ -81,7 +81,7 @@ namespace ZwSoft.ZwCAD.Geometry
         public static Vector3d operator *(Vector3d v, double d) => v.MultiplyBy(d);
     }
 
-    /// <summary>Affine transform of the plane (with Z carried through): x' = A x + t.</summary>
+    /// <summary>A turn and move of the plane (with Z carried through): x' = A x + t; nothing here scales or mirrors.</summary>
     public struct Matrix3d
     {
         readonly double a, b, c, d, tx, ty;
@@ -112,8 +112,6 @@ namespace ZwSoft.ZwCAD.Geometry
         }
         /// <summary>The angle the transform turns the X axis by.</summary>
         internal double Rotation0 => Math.Atan2(M.c, M.a);
-        internal double Scale0 => Math.Sqrt(M.a * M.a + M.c * M.c);
-        internal bool Mirrors => M.a * M.d - M.b * M.c < 0;
 
         public static Matrix3d operator *(Matrix3d l, Matrix3d r)
         {
