@@ -61,7 +61,7 @@ namespace BDOT500.Services
                 // Keeps only direct children that fit; nested groups fit through the recursion in
                 // fits.
                 List<Gis_Obiect> childs = (node as Gis_Obiects).Where(o => fits(o)).ToList();
-                Gis_Obiects node2 = new Gis_Obiects(items.Name, childs);
+                Gis_Obiects node2 = new Gis_Obiects((node as Gis_Obiects).Name, childs);
                 if (node2.Count > 0)
                     rs.Add(node2);
             }
