@@ -415,6 +415,7 @@ namespace ZwSoft.ZwCAD.DatabaseServices
     {
         internal List<Point3d> Vertices = new List<Point3d>();
         public ObjectId Style { get; set; }
+        public double Scale { get; set; } = 1;
         public Mline() { }
         public void AppendSegment(Point3d newVertex) => Vertices.Add(newVertex);
         internal override DBObject Clone() { var c = (Mline)base.Clone(); c.Vertices = new List<Point3d>(Vertices); return c; }

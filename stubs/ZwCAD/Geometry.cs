@@ -78,6 +78,12 @@ namespace ZwSoft.ZwCAD.Geometry
             double d = (X * v.X + Y * v.Y + Z * v.Z) / (Length * v.Length);
             return Math.Acos(Math.Max(-1, Math.Min(1, d)));
         }
+        /// <summary>The angle from this vector to v, anticlockwise about the reference (only ±Z is used), 0 to 2 pi.</summary>
+        public double GetAngleTo(Vector3d v, Vector3d reference)
+        {
+            double a = (Math.Atan2(v.Y, v.X) - Math.Atan2(Y, X)) * (reference.Z < 0 ? -1 : 1);
+            return a < 0 ? a + 2 * Math.PI : a;
+        }
         public static Vector3d operator *(Vector3d v, double d) => v.MultiplyBy(d);
     }
 

@@ -25,7 +25,9 @@ namespace ZW_Maps.BDOT500
             foreach (var id in _drawers.Drawn)
             {
                 var ent = tr.GetObject(id, OpenMode.ForWrite) as Entity;
-                base.Decorate(ent, ref tr);
+                var res = base.Decorate(ent, ref tr);
+                if (res != ErrorStatus.OK)
+                    return res;
             }
             return ErrorStatus.OK;
         }

@@ -55,6 +55,8 @@ namespace ZW_Maps.BDOT500
 
             // Ustawiamy styl multilinii
             mline.Style = Style;
+            // The style's elements are 1 apart, so the scale makes the spacing the offset.
+            mline.Scale = offset;
 
             // Dodajemy multilinię do bazy danych
             var res = ZWDrawer.Add(mline, tr);

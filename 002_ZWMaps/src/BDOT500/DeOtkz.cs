@@ -57,16 +57,19 @@ namespace ZW_Maps.BDOT500
             ErrorStatus err = Insert(startPoint, out StartSymbol);
             if (err != ErrorStatus.OK)
                 return err;
-            // Styles each symbol once it has been inserted; the status returned by base.Decorate
-            // is not checked.
-            base.Decorate(StartSymbol, ref _tr);
+            // Styles each symbol once it has been inserted, and stops at the first failure.
+            err = base.Decorate(StartSymbol, ref _tr);
+            if (err != ErrorStatus.OK)
+                return err;
             err = Insert(endPoint, out EndSymbol);            
             if (err != ErrorStatus.OK)
                 return err;
             // Turned by π (180°) so that the end symbol faces the opposite way to the start
             // symbol.
             EndSymbol.Rotation += Math.PI;
-            base.Decorate(EndSymbol, ref _tr);
+            err = base.Decorate(EndSymbol, ref _tr);
+            if (err != ErrorStatus.OK)
+                return err;
             return ErrorStatus.OK;
         }
 

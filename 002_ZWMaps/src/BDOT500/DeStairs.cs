@@ -18,8 +18,9 @@ namespace ZW_Maps.BDOT500 {
 		}
 		public Vector3d Direction { get; internal set; }
 		public override ErrorStatus Decorate(Entity entity,ref Transaction tr) {
-			// The angle is measured from the Y axis; GetAngleTo gives 0 to pi with no sign.
-			double angle=Direction.GetAngleTo(Vector3d.YAxis);
+			// The angle is measured anticlockwise from the Y axis to the direction, 0 to 2 pi, so
+			// mirrored directions turn the hatch differently.
+			double angle=Vector3d.YAxis.GetAngleTo(Direction,Vector3d.ZAxis);
 			foreach(var item in _decorators) {
 				if(item is DeHatch) {
 					DeHatch h=item as DeHatch;

@@ -64,9 +64,9 @@ namespace ZW_Maps.Commands
             // The point is placed only after the polygon has been processed successfully.
             result = pt_cmd.Draw();
             // Escape at the point prompt keeps the polygon on its own and counts as success; no
-            // block is made.
+            // block is made, so the polygon is the drawn object.
             if (result == Result.Failed)
-            { return Result.OK; }
+            { reference = _entity; return Result.OK; }
 
             if (result != Result.OK)
             { return result; }
@@ -117,10 +117,10 @@ namespace ZW_Maps.Commands
                     reference = blkRef.ObjectId;
                 }
                 catch(System.Exception ex)
-                { ZWLibrary.ZWPrinter.Print(ex); }
+                { ZWLibrary.ZWPrinter.Print(ex); return ErrorStatus.NotApplicable; }
 
-                // The originals are erased even if block creation threw, so after an exception
-                // both the originals and the block may be missing.
+                // Reached only when the block was made; after an exception the transaction is not
+                // committed, so the originals stay.
                 Entities en = new Entities(items);
                 en.Erase(transaction);
 

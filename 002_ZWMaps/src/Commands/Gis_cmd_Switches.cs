@@ -45,6 +45,11 @@ namespace ZW_Maps.Commands
                 {
                     resultActivation = this.ActivateDefault();
                 }
+                else if (action == PromptStatus.Error)
+                {
+                    // A failed prompt or draw ends the command, as a failed keyword switch does.
+                    resultActivation = ErrorStatus.InvalidInput;
+                }
             }
             while (resultActivation == ErrorStatus.OK);
             return resultActivation;

@@ -20,7 +20,7 @@ namespace ZW_Maps.services
         /// </summary>
         public override ErrorStatus Decorate(Entity entity, ref Transaction tr) {
             try {
-                base.Decorate(entity, ref tr);
+                return base.Decorate(entity, ref tr);
             }
             catch (ZWLibrary.UserBreakError) {
                 return ErrorStatus.UserBreak;
@@ -28,7 +28,6 @@ namespace ZW_Maps.services
             catch (System.Exception) {
                 return ErrorStatus.UndefinedHandle;
             }
-            return ErrorStatus.OK;
         }
     }
 }

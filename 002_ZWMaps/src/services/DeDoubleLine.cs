@@ -42,23 +42,31 @@ namespace ZW_Maps.services
             // the curve.
             DBObjectCollection off1 = curve.GetOffsetCurves(this.Diameter * 0.5);
             DBObjectCollection off2 = curve.GetOffsetCurves(-this.Diameter * 0.5);
-            this.Draw(off1, tr);
-            this.Draw(off2, tr);
-            return ErrorStatus.OK;
+            ErrorStatus res = this.Draw(off1, tr);
+            if (res != ErrorStatus.OK) {
+                return res;
+            }
+            return this.Draw(off2, tr);
         }
 
         /// <summary>
         /// Each offset entity must be added to the database before it is decorated, because the
         /// child decorators may need an ObjectId.
         /// </summary>
-        private void Draw(DBObjectCollection items, Transaction tr) {
+        private ErrorStatus Draw(DBObjectCollection items, Transaction tr) {
             foreach (DBObject obj in items) {
                 Entity i = obj as Entity;
                 if (i != null) {
-                    ZWDrawer.Add(i, tr, null);
-                    base.Decorate(i, ref tr);
+                    ErrorStatus res = ZWDrawer.Add(i, tr, null);
+                    if (res == ErrorStatus.OK) {
+                        res = base.Decorate(i, ref tr);
+                    }
+                    if (res != ErrorStatus.OK) {
+                        return res;
+                    }
                 }
             }
+            return ErrorStatus.OK;
         }
     }
 }

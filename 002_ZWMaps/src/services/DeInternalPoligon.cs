@@ -36,13 +36,17 @@ namespace ZW_Maps.services
                 double area_2 = this.Area(off2);
                 // For a 10 by 10 square with an offset of 1, the areas are 64 and 144, so the
                 // curve with area 64 is kept.
+                ErrorStatus res;
                 if (area_1 < area_2) {
-                    this.evaluate(off1, ref tr);
+                    res = this.evaluate(off1, ref tr);
                     this.erase(off2);
                 }
                 else {
-                    this.evaluate(off2, ref tr);
+                    res = this.evaluate(off2, ref tr);
                     this.erase(off1);
+                }
+                if (res != ErrorStatus.OK) {
+                    return res;
                 }
             }
             catch (System.Exception) {

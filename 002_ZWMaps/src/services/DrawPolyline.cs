@@ -64,7 +64,8 @@ namespace ZW_Maps.services
 
                 return _result;
             }
-            catch (System.Exception e) { ZWPrinter.Print(e.Message);return ObjectId.Null; }
+            // The transaction open when the failure came is ended, so later work does not nest in it.
+            catch (System.Exception e) { _tr?.Dispose(); ZWPrinter.Print(e.Message);return ObjectId.Null; }
         }
 
         

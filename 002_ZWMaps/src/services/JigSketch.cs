@@ -55,7 +55,8 @@ namespace ZW_Maps.services
             {
                 JigPromptPointOptions opt = new JigPromptPointOptions();
                 opt.BasePoint = BasePoint;
-                opt.UseBasePoint = true;
+                // Before the first click there is no base point to draw a rubber band from.
+                opt.UseBasePoint = IsPlaced;
                 opt.Message = Message;
                 // A blank input ends the input, so the drag returns and Evaluate treats it as a
                 // click.

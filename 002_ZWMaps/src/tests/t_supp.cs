@@ -64,9 +64,9 @@ namespace ZW_Maps.tests
                     // the user picks before it is appended.
                     var acBlkRef = new BlockReference(Point3d.Origin, block.ObjectId);
                     var insertJig = new InsertBlockJig(acBlkRef);
-                    ed.Drag(insertJig);
-                    // The reference is appended even when the drag is cancelled, so it then stays
-                    // at the last sampled point.
+                    // A cancelled drag ends here, and the uncommitted transaction adds nothing.
+                    if (ed.Drag(insertJig).Status != PromptStatus.OK)
+                        return;
                     acBlkTblRec.AppendEntity(acBlkRef);
                     trans.AddNewlyCreatedDBObject(acBlkRef, true);
 
@@ -151,6 +151,8 @@ namespace ZW_Maps.tests
             var opts = new JigPromptPointOptions("\nSpecify insertion point: ");
             opts.UserInputControls = UserInputControls.Accept3dCoordinates;
             var pr = prompts.AcquirePoint(opts);
+            if (pr.Status != PromptStatus.OK)
+                return SamplerStatus.Cancel;
             // Returning NoChange when the cursor has not moved avoids a redraw on every sample.
             if (pr.Value.IsEqualTo(pt))
             {
