@@ -59,12 +59,13 @@ namespace ZWMaps.Tests
         {
             var s = Session.Licensed("EGBS", "Rysuj", "0,0", "10,0", "10,5", "0,5", "", "1,1", "4,1",
                 "Rysuj", "20,0", "30,0", "30,5", "20,5", "", "21,1", "24,4", "Rysuj", "40,0", "50,0", "50,5", "40,5", "", "49,1", "46,4", "ESC");
-            var hatch = s.All<Hatch>()[0];
+            var hatches = s.All<Hatch>();
+            var hatch = hatches[0];
             Assert.Equal("ANSI31", hatch.PatternName);
             Assert.Equal(0.31496062992125984, hatch.PatternScale, 9);
             // 135° plus the turn from the Y axis to the ascent: right, up-right, up-left; the
             // pattern's 45° lines then cross each ascent at right angles.
-            Assert.Equal(new[] { 405.0, 450, 180 }, s.All<Hatch>().Select(h => R(h.PatternAngle * 180 / Math.PI)));
+            Assert.Equal(new[] { 405.0, 450, 180 }, hatches.Select(h => R(h.PatternAngle * 180 / Math.PI)));
         }
 
         [Fact]

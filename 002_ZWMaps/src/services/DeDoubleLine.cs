@@ -58,9 +58,10 @@ namespace ZW_Maps.services
                 Entity i = obj as Entity;
                 if (i != null) {
                     ErrorStatus res = ZWDrawer.Add(i, tr, null);
-                    if (res == ErrorStatus.OK) {
-                        res = base.Decorate(i, ref tr);
+                    if (res != ErrorStatus.OK) {
+                        return res;
                     }
+                    res = base.Decorate(i, ref tr);
                     if (res != ErrorStatus.OK) {
                         return res;
                     }
