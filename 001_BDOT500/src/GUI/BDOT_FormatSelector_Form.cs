@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using BDOT500.Model;
@@ -84,7 +85,7 @@ namespace BDOT500.GUI
             return new TreeNode(group.Name, group.Select(Node).ToArray()) { Tag = o };
         }
 
-        private System.Collections.Generic.IEnumerable<TreeNode> Nodes()
+        private IEnumerable<TreeNode> Nodes()
         {
             return tree.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>().Prepend(n));
         }

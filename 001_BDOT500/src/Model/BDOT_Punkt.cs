@@ -1,7 +1,7 @@
 namespace BDOT500.Model
 {
     /// <summary>
-    /// BDOT500 defined point, symnol identified by single KOD
+    /// BDOT500 defined point, symbol identified by single KOD
     /// </summary>
     public class BDOT_Punkt : Gis_Obiect
     {
@@ -11,10 +11,10 @@ namespace BDOT500.Model
         /// </summary>
         public string Path;
 
-        public BDOT_Punkt(string k, string p)
+        public BDOT_Punkt(string kod, string path)
         {
-            Path = p;
-            kod = k;
+            Path = path;
+            this.kod = kod;
         }
 
         #region implementation

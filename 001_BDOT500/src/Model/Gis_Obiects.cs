@@ -12,12 +12,12 @@ namespace BDOT500.Model
         /// </summary>
         public string Name;
 
-        public Gis_Obiects(string n)
+        public Gis_Obiects(string name)
         {
-            Name = n;
+            Name = name;
         }
 
-        public Gis_Obiects(string n, List<Gis_Obiect> items) : this(n)
+        public Gis_Obiects(string name, List<Gis_Obiect> items) : this(name)
         {
             AddRange(items);        
         }
@@ -51,9 +51,9 @@ namespace BDOT500.Model
             {
                 if (o.kod == key)
                     return o;
-                if ((o) is Gis_Obiects)
+                if (o is Gis_Obiects)
                 {
-                    Gis_Obiect rs = ((o) as Gis_Obiects).GetByCode(key);
+                    Gis_Obiect rs = (o as Gis_Obiects).GetByCode(key);
                     if (rs != null)
                         return rs;
                 }

@@ -17,9 +17,9 @@ namespace BDOT500.Repo
             // string.
             if (!File.Exists(path))
                 return;
-            System.IO.File.ReadAllLines(path, Encoding.UTF8).ToList().ForEach(n =>
+            File.ReadAllLines(path, Encoding.UTF8).ToList().ForEach(line =>
             {
-                string[] parsed = n.Split("\t".ToCharArray());
+                string[] parsed = line.Split("\t".ToCharArray());
                 // A line with no tab makes the index throw; a repeated code makes Add throw.
                 Add(parsed[0], parsed[1]);
             });

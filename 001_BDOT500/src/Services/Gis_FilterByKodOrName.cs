@@ -18,11 +18,11 @@ namespace BDOT500.Services
         private GISDBLabels Names;
         private Gis_Obiects _symbols;
 
-        public Gis_FilterByKodOrName (Gis_Obiects s, string p, GISDBLabels n)
+        public Gis_FilterByKodOrName (Gis_Obiects symbols, string pattern, GISDBLabels names)
         {
-            pattern = p;
-            Names = n;
-            _symbols = s;
+            this.pattern = pattern;
+            Names = names;
+            _symbols = symbols;
         }
         
         public Gis_Obiects Symbols {
@@ -60,10 +60,10 @@ namespace BDOT500.Services
 
                 // Keeps only direct children that fit; nested groups fit through the recursion in
                 // fits.
-                List<Gis_Obiect> childs = (node as Gis_Obiects).Where(o => fits(o)).ToList();
-                Gis_Obiects node2 = new Gis_Obiects((node as Gis_Obiects).Name, childs);
-                if (node2.Count > 0)
-                    rs.Add(node2);
+                List<Gis_Obiect> childs = (node as Gis_Obiects).Where(fits).ToList();
+                Gis_Obiects fittingChildren = new Gis_Obiects((node as Gis_Obiects).Name, childs);
+                if (fittingChildren.Count > 0)
+                    rs.Add(fittingChildren);
             }
 
             return rs;
@@ -77,7 +77,7 @@ namespace BDOT500.Services
             // Codes without a label give an empty name, which matches only an empty pattern.
             if (Names.NameOf(o.kod).IndexOf(pattern, StringComparison.OrdinalIgnoreCase) >= 0)
                 return true;
-            if ((o) is Gis_Obiects)
+            if (o is Gis_Obiects)
             {
                 // Filters the whole subtree on every call, so deep trees are walked many times.
                 Gis_Obiects rs = GetFiltered((Gis_Obiects) o);
