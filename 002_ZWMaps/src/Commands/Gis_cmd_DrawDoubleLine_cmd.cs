@@ -1,6 +1,5 @@
 namespace ZW_Maps.Commands
 {
-    using BDOT500;
     using Library;
     using ZW_Maps.BDOT500;
     using ZW_Maps.Decorators;

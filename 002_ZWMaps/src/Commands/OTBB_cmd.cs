@@ -24,7 +24,7 @@ namespace ZW_Maps.Commands
         /// obsługa warstwy OTBB_budynek_inny
         /// </summary>
         [CommandMethod("OTBB")]
-        new public static void OTBB()
+        public static void OTBB()
         {
             new OTBB_cmd().Evaluate();
         }

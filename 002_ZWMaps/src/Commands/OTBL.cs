@@ -14,7 +14,7 @@ namespace ZW_Maps.Commands
     class OTBL_cmd : Gis_PoligonOrDescription_cmd
     {
         [CommandMethod("OTBL")]
-        public static void EGBL()
+        public static void OTBL()
         {
             new OTBL_cmd().Evaluate();
         }

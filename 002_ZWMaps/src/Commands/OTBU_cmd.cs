@@ -14,7 +14,7 @@ namespace ZW_Maps.Commands
         /// obsługa warstwy OTBU_budynek_mieszkalny
         /// </summary>
         [CommandMethod("OTBU")]
-        new public static void OTBU()
+        public static void OTBU()
         {
             new OTBU_cmd().Evaluate();
         }

@@ -17,7 +17,7 @@ namespace ZW_Maps.Commands
         /// </summary>
         [CommandMethod("OTDN")]
 
-        new public static void OTDN()
+        public static void OTDN()
         {
             new OTDN_cmd().Evaluate();
         }

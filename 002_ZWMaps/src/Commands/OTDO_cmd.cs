@@ -24,7 +24,7 @@ namespace ZW_Maps.Commands
         /// obsługa warstwy OTDO_drzewo
         /// </summary>
         [CommandMethod("OTDO")]
-        new public static void OTDO()
+        public static void OTDO()
         {
             new OTDO_cmd().Evaluate();
         }

@@ -24,7 +24,7 @@ namespace ZW_Maps.Commands
         /// obsługa warstwy OTDP_teren_otwarty_zielony_wleczny
         /// </summary>
         [ZwSoft.ZwCAD.Runtime.CommandMethod("OTDP")]
-        new public static void OTDP()
+        public static void OTDP()
         {
             new OTDP_cmd().Evaluate();
         }

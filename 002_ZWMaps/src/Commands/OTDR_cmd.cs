@@ -11,7 +11,7 @@ namespace ZW_Maps.Commands
     class OTDR_cmd : Gis_PoligonOrDescription_cmd
     {
         [CommandMethod("OTDR")]
-        new public static void OTDR()
+        public static void OTDR()
         {
             new OTDR_cmd().Evaluate();
         }

@@ -11,7 +11,7 @@ namespace ZW_Maps.Commands
     class OTDS_cmd : Gis_PoligonOrDescription_cmd
     {
         [CommandMethod("OTDS")]
-        new public static void OTDS()
+        public static void OTDS()
         {
             new OTDS_cmd().Evaluate();
         }

@@ -25,7 +25,7 @@ namespace ZW_Maps.Commands
         /// obsługa warstwy OTDT_teren_otwarty_niezielony
         /// </summary>
         [ZwSoft.ZwCAD.Runtime.CommandMethod("OTDT")]
-        new public static void OTDT()
+        public static void OTDT()
         {
             new OTDT_cmd().Evaluate();
         }

@@ -11,7 +11,7 @@ namespace ZW_Maps.Commands
     class OTDW_cmd : Gis_PoligonOrDescription_cmd
     {
         [CommandMethod("OTDW")]
-        new public static void OTDW()
+        public static void OTDW()
         {
             new OTDW_cmd().Evaluate();
         }

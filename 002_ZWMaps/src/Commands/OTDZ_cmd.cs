@@ -11,7 +11,7 @@ namespace ZW_Maps.Commands
     class OTDZ_cmd : Gis_PoligonOrDescription_cmd
     {
         [CommandMethod("OTDZ")]
-        new public static void OTDZ()
+        public static void OTDZ()
         {
             new OTDZ_cmd().Evaluate();
         }

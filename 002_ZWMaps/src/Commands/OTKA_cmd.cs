@@ -11,7 +11,7 @@ namespace ZW_Maps.Commands
     class OTKA_cmd : Gis_PoligonOrDescription_cmd
     {
         [CommandMethod("OTKA")]
-        new public static void OTKA()
+        public static void OTKA()
         {
             new OTKA_cmd().Evaluate();
         }

@@ -11,7 +11,7 @@ namespace ZW_Maps.Commands
     class OTKB_cmd : Gis_Poligon_cmd
     {
         [CommandMethod("OTKB")]
-        new public static void OTKB()
+        public static void OTKB()
         {
             new OTKB_cmd().Evaluate();
         }

@@ -11,7 +11,7 @@ namespace ZW_Maps.Commands
     class OTKC_cmd : Gis_PoligonOrDescription_cmd
     {
         [CommandMethod("OTKC")]
-        new public static void OTKC()
+        public static void OTKC()
         {
             new OTKC_cmd().Evaluate();
         }

@@ -11,7 +11,7 @@ namespace ZW_Maps.Commands
     class OTKE_cmd : Gis_Poligon_cmd
     {
         [CommandMethod("OTKE")]
-        new public static void OTKE()
+        public static void OTKE()
         {
             new OTKE_cmd().Evaluate();
         }

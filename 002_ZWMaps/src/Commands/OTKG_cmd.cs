@@ -11,7 +11,7 @@ namespace ZW_Maps.Commands
     class OTKG_cmd : Gis_PoligonOrDescription_cmd
     {
         [CommandMethod("OTKG")]
-        public static void OTKK()
+        public static void OTKG()
         {
             new OTKG_cmd().Evaluate();
         }

@@ -13,7 +13,7 @@ namespace ZW_Maps.Commands
     class OTKI_cmd : Gis_Obiect_cmd
     {
         [CommandMethod("OTKI")]
-        new public static void OTKI()
+        public static void OTKI()
         {
             new OTKI_cmd().Evaluate();
         }

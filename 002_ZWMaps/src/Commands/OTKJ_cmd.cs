@@ -11,7 +11,7 @@ namespace ZW_Maps.Commands
     class OTKJ_cmd : Gis_PoligonOrDescription_cmd
     {
         [CommandMethod("OTKJ")]
-        new public static void OTKJ()
+        public static void OTKJ()
         {
             new OTKJ_cmd().Evaluate();
         }

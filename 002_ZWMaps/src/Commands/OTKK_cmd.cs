@@ -11,7 +11,7 @@ namespace ZW_Maps.Commands
     class OTKK_cmd : Gis_PoligonOrDescription_cmd
     {
         [CommandMethod("OTKK")]
-        new public static void OTKK()
+        public static void OTKK()
         {
             new OTKK_cmd().Evaluate();
         }

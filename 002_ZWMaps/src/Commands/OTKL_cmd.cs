@@ -16,7 +16,7 @@ namespace ZW_Maps.Commands
         /// obsługa warstwy OTKL_tory_kolejowe_poza_trakcja
         /// </summary>
         [CommandMethod("OTKL")]
-        new public static void OTKL()
+        public static void OTKL()
         {
             new OTKL_cmd().Evaluate();
         }

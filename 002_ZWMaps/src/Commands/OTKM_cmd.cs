@@ -11,7 +11,7 @@ namespace ZW_Maps.Commands
     class OTKM_cmd : Gis_Poligon_cmd
     {
         [CommandMethod("OTKM")]
-        new public static void OTKM()
+        public static void OTKM()
         {
             new OTKM_cmd().Evaluate();
         }

@@ -11,7 +11,7 @@ namespace ZW_Maps.Commands
     class OTKN_cmd : Gis_PoligonOrDescription_cmd
     {
         [CommandMethod("OTKN")]
-        new public static void OTKN()
+        public static void OTKN()
         {
             new OTKN_cmd().Evaluate();
         }

@@ -14,7 +14,7 @@ namespace ZW_Maps.Commands
     class OTKR_cmd : Gis_Obiect_cmd
     {
         [CommandMethod("OTKR")]
-        new public static void OTKR()
+        public static void OTKR()
         {
             new OTKR_cmd().Evaluate();
         }

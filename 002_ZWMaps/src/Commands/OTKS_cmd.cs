@@ -10,7 +10,7 @@ namespace ZW_Maps.Commands
     class OTKS_cmd : Gis_Obiect_cmd
     {
         [ZwSoft.ZwCAD.Runtime.CommandMethod("OTKS")]
-        new public static void OTKS()
+        public static void OTKS()
         {
             new OTKS_cmd().Evaluate();
         }

@@ -13,7 +13,7 @@ namespace ZW_Maps.Commands
     class OTKT_cmd : Gis_Obiect_cmd
     {
         [CommandMethod("OTKT")]
-        new public static void OTKT()
+        public static void OTKT()
         {
             new OTKT_cmd().Evaluate();
         }

@@ -11,7 +11,7 @@ namespace ZW_Maps.Commands
     class OTKU_cmd : Gis_PoligonOrDescription_cmd
     {
         [CommandMethod("OTKU")]
-        new public static void OTKU()
+        public static void OTKU()
         {
             new OTKU_cmd().Evaluate();
         }

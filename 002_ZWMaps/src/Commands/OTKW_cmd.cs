@@ -11,7 +11,7 @@ namespace ZW_Maps.Commands
     class OTKW_cmd : Gis_Poligon_cmd
     {
         [CommandMethod("OTKW")]
-        new public static void OTKW()
+        public static void OTKW()
         {
             new OTKW_cmd().Evaluate();
         }

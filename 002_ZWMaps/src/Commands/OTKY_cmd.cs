@@ -13,7 +13,7 @@ namespace ZW_Maps.Commands
     class OTKY_cmd: Gis_Obiect_cmd
     {
         [CommandMethod("OTKY")]
-        new public static void OTKY()
+        public static void OTKY()
         {
             new OTKY_cmd().Evaluate();
         }

@@ -17,7 +17,7 @@ namespace ZW_Maps.Commands
         /// obsługa warstwy OTKZ_linia_napowietrzna_trakcyjna
         /// </summary>
         [CommandMethod("OTKZ")]
-        new public static void OTKZ()
+        public static void OTKZ()
         {
             new OTKZ_cmd().Evaluate();
         }

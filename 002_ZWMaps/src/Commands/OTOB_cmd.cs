@@ -23,7 +23,7 @@ namespace ZW_Maps.Commands
         }
 
         [CommandMethod("OTOB")]
-        new public static void OTOB()
+        public static void OTOB()
         {
             new OTOB_cmd().Evaluate();
         }

@@ -25,7 +25,7 @@ namespace ZW_Maps.Commands
 
 
         [CommandMethod("OTOF")]
-        new public static void OTOF()
+        public static void OTOF()
         {
             new OTOF_cmd().Evaluate();
         }

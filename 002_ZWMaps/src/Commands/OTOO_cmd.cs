@@ -11,7 +11,7 @@ namespace ZW_Maps.Commands
     class OTOO_cmd : Gis_Poligon_cmd
     {
         [CommandMethod("OTOO")]
-        new public static void OTOO()
+        public static void OTOO()
         {
             new OTOO_cmd().Evaluate();
         }

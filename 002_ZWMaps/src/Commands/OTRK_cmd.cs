@@ -27,7 +27,7 @@ namespace ZW_Maps.Commands
 
         [ZwSoft.ZwCAD.Runtime.CommandMethod("OTRK")]
 
-        new public static void OTRK()
+        public static void OTRK()
         {
             new OTRK_cmd().Evaluate();
         }

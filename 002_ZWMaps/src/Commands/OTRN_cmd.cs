@@ -23,7 +23,7 @@ namespace ZW_Maps.Commands
         }
 
         [CommandMethod("OTRN")]
-        new public static void OTRN()
+        public static void OTRN()
         {
             new OTRN_cmd().Evaluate();
         }

@@ -24,7 +24,7 @@ namespace ZW_Maps.Commands
         }
 
         [CommandMethod("OTRS")]
-        new public static void OTRS()
+        public static void OTRS()
         {
             new OTRS_cmd().Evaluate();
         }

@@ -24,7 +24,7 @@ namespace ZW_Maps.Commands
         /// obsługa warstwy OTRU_skarpa_krawedz_dolna
         /// </summary>
         [CommandMethod("OTRU")]
-        new public static void OTRU()
+        public static void OTRU()
         {
             new OTRU_cmd().Evaluate();
         }

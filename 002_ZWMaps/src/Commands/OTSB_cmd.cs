@@ -11,7 +11,7 @@ namespace ZW_Maps.Commands
     class OTSB_cmd : Gis_PoligonOrDescription_cmd
     {
         [CommandMethod("OTSB")]
-        new public static void OTSB()
+        public static void OTSB()
         {
             new OTSB_cmd().Evaluate();
         }

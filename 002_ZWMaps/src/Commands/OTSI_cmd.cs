@@ -11,7 +11,7 @@ namespace ZW_Maps.Commands
     class OTSI_cmd : Gis_Poligon_cmd
     {
         [CommandMethod("OTSI")]
-        new public static void OTSI()
+        public static void OTSI()
         {
             new OTSI_cmd().Evaluate();
         }

@@ -16,7 +16,7 @@ namespace ZW_Maps.Commands
         /// obsługa obiektów OTSP_sieć_infrastruktura_techniczna_podziemna
         /// </summary>
         [CommandMethod("OTSP")]
-        new public static void OTSP()
+        public static void OTSP()
         {
             new OTSP_cmd().Evaluate();
         }

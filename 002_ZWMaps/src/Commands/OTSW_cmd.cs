@@ -14,7 +14,7 @@ namespace ZW_Maps.Commands
         /// obsługa warstwy OTSW_sieć_infrastruktura_techniczna_nadziemna
         /// </summary>
         [CommandMethod("OTSW")]
-        new public static void OTSW()
+        public static void OTSW()
         {
 
             new OTSW_cmd().Evaluate();

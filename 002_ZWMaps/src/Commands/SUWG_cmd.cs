@@ -31,7 +31,7 @@ namespace ZW_Maps.Commands
         }
         /// <summary> Kod komendy Autocada. </summary>
         [ZwSoft.ZwCAD.Runtime.CommandMethod("SUWG")]
-        public static void SUWg()
+        public static void SUWG()
         { new SUWG_cmd().Evaluate(); }
     }
 }

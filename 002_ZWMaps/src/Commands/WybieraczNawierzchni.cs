@@ -20,11 +20,7 @@ namespace ZW_Maps.Commands
             _txts = txts;
         }
 
-        /// <summary>
-        /// Hides the base member rather than overriding it, so a call through a TextProvider
-        /// reference may not reach this prompt.
-        /// </summary>
-        new public string Message
+        public string Message
         {
             // Prompts on every read; choosing "bt" gives "bt.".
             get

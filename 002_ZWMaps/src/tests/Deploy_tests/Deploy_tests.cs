@@ -1,5 +1,4 @@
 using System;
-using System.CodeDom;
 using System.Reflection;
 using ZwSoft.ZwCAD.Colors;
 using ZwSoft.ZwCAD.DatabaseServices;
@@ -19,7 +18,7 @@ namespace ZW_Maps.tests.Deploy_tests
     class Deploy_Tests : T_TestSuite
     {
         [ZwSoft.ZwCAD.Runtime.CommandMethod("TestMaps")]
-        public static void btt()
+        public static void TestMaps()
         {
             Deploy_Tests suite = new Deploy_Tests();
             try

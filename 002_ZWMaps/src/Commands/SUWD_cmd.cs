@@ -10,12 +10,9 @@ namespace ZW_Maps.Commands
     /// <summary> Narysowanie studzienki deszczowej. 
     /// Kod komendy Autocada <b>SUWD </b>
     /// </summary>
-    class SUWHD_cmd : Gis_Obiect_cmd
+    class SUWD_cmd : Gis_Obiect_cmd
     {
-        /// <summary>
-        /// The class is named SUWHD, but it is registered under the SUWD command name.
-        /// </summary>
-        private SUWHD_cmd()
+        private SUWD_cmd()
         {
             ZWMapsTexts texts = new ZWMapsTexts();
 
@@ -29,6 +26,6 @@ namespace ZW_Maps.Commands
         /// <summary> Kod komendy Autocada. </summary>
         [ZwSoft.ZwCAD.Runtime.CommandMethod("SUWD")]
         public static void SUWD()
-        { new SUWHD_cmd().Evaluate(); }
+        { new SUWD_cmd().Evaluate(); }
     }
 }
