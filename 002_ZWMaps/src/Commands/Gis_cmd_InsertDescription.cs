@@ -50,7 +50,7 @@ namespace ZW_Maps.Commands
 
                 // Styling runs before the label is added to the database, so a decorator failure
                 // adds nothing.
-                ErrorStatus resultDrawn = this.Format((Entity)description, this.decorator, ref tr);
+                ErrorStatus resultDrawn = this.Format(description, this.decorator, ref tr);
                 if (resultDrawn != ErrorStatus.OK)
                     {
                         tr.Dispose();
@@ -59,7 +59,7 @@ namespace ZW_Maps.Commands
 
                 // The label must be in the database before the jig runs, because Move erases it on
                 // cancel and reads its ObjectId.
-                ZWDrawer.Add((Entity)description, tr);
+                ZWDrawer.Add(description, tr);
 
                 resultDrawn = this.Move(description, tr);
                 if (resultDrawn != ErrorStatus.OK) {
