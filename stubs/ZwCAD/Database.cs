@@ -130,15 +130,15 @@ namespace ZwSoft.ZwCAD.DatabaseServices
     public class LinetypeTableRecord : SymbolTableRecord { }
 
     /// <summary>A parameter of a dynamic block, kept by name on the definition and on each reference.</summary>
-    public class SmartBlockReferenceProperty
+    public class DynamicBlockReferenceProperty
     {
         public string PropertyName { get; internal set; }
         public object Value { get; set; }
     }
 
-    public class SmartBlockReferencePropertyCollection : IEnumerable
+    public class DynamicBlockReferencePropertyCollection : IEnumerable
     {
-        internal readonly List<SmartBlockReferenceProperty> Items = new List<SmartBlockReferenceProperty>();
+        internal readonly List<DynamicBlockReferenceProperty> Items = new List<DynamicBlockReferenceProperty>();
         public int Count => Items.Count;
         public IEnumerator GetEnumerator() => Items.GetEnumerator();
     }
@@ -146,7 +146,7 @@ namespace ZwSoft.ZwCAD.DatabaseServices
     public class BlockTableRecord : SymbolTableRecord, IEnumerable
     {
         internal List<ObjectId> Items = new List<ObjectId>();
-        internal List<SmartBlockReferenceProperty> Properties = new List<SmartBlockReferenceProperty>();
+        internal List<DynamicBlockReferenceProperty> Properties = new List<DynamicBlockReferenceProperty>();
 
         public static string ModelSpace => "*Model_Space";
         public bool IsDynamicBlock => Properties.Count > 0;
@@ -378,7 +378,7 @@ namespace ZwSoft.ZwCAD.DatabaseServices
                 }
                 else
                     foreach (var e in btr.Entities.ToList()) target.Remove(e);
-                btr.Properties = src.Properties.Select(p => new SmartBlockReferenceProperty { PropertyName = p.PropertyName, Value = p.Value }).ToList();
+                btr.Properties = src.Properties.Select(p => new DynamicBlockReferenceProperty { PropertyName = p.PropertyName, Value = p.Value }).ToList();
                 foreach (var e in src.Entities) target.CopyInto(e, btr);
             }
         }

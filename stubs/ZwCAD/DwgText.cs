@@ -43,7 +43,7 @@ namespace ZwSoft.ZwCAD.DatabaseServices
                         break;
                     case "PROPERTY":
                         var pv = rest.Split('|');
-                        space.Properties.Add(new SmartBlockReferenceProperty { PropertyName = pv[0], Value = pv[1] });
+                        space.Properties.Add(new DynamicBlockReferenceProperty { PropertyName = pv[0], Value = pv[1] });
                         break;
                     case "ATTDEF":
                         var a = rest.Split('|');

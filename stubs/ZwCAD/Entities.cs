@@ -539,7 +539,7 @@ namespace ZwSoft.ZwCAD.DatabaseServices
         public double Rotation { get; set; }
         public ObjectId BlockTableRecord { get; internal set; }
         public AttributeCollection AttributeCollection { get; private set; }
-        SmartBlockReferencePropertyCollection props;
+        DynamicBlockReferencePropertyCollection props;
 
         public string Name => ((BlockTableRecord)BlockTableRecord.GetObject(OpenMode.ForRead)).Name;
 
@@ -547,14 +547,14 @@ namespace ZwSoft.ZwCAD.DatabaseServices
             Matrix3d.Displacement(Position - Point3d.Origin) * Matrix3d.Rotation(Rotation, Vector3d.ZAxis, Point3d.Origin);
 
         /// <summary>The dynamic parameters, taken from the definition on first use.</summary>
-        public SmartBlockReferencePropertyCollection SmartBlockReferencePropertyCollection
+        public DynamicBlockReferencePropertyCollection DynamicBlockReferencePropertyCollection
         {
             get
             {
                 if (props != null) return props;
-                props = new SmartBlockReferencePropertyCollection();
+                props = new DynamicBlockReferencePropertyCollection();
                 var def = BlockTableRecord.Db?.Find(BlockTableRecord) as BlockTableRecord;
-                if (def != null) props.Items.AddRange(def.Properties.Select(p => new SmartBlockReferenceProperty { PropertyName = p.PropertyName, Value = p.Value }));
+                if (def != null) props.Items.AddRange(def.Properties.Select(p => new DynamicBlockReferenceProperty { PropertyName = p.PropertyName, Value = p.Value }));
                 return props;
             }
         }

@@ -71,7 +71,7 @@ namespace ZW_Maps.tests
                     trans.AddNewlyCreatedDBObject(acBlkRef, true);
 
                     // Property definitions
-                    foreach (SmartBlockReferenceProperty prop in acBlkRef.SmartBlockReferencePropertyCollection)
+                    foreach (DynamicBlockReferenceProperty prop in acBlkRef.DynamicBlockReferencePropertyCollection)
                     {
                         ed.WriteMessage("Property name: " + prop.PropertyName + "   |   " +
                                         "Property value: " + prop.Value + "\n");
