@@ -21,31 +21,31 @@ namespace ZW_Maps
         [ZwSoft.ZwCAD.Runtime.CommandMethod(":")]
         public static void Run()
         {
-            ITextProvider f = new ZWMapsTexts();
+            ITextProvider texts = new ZWMapsTexts();
             Database dwg = HostApplicationServices.WorkingDatabase;
             Document doc = ZwSoft.ZwCAD.ApplicationServices.Core.Application.DocumentManager.GetDocument(dwg);
             Editor ed = doc.Editor;
 
-            PromptStringOptions o = new PromptStringOptions(f.get("IDS_RunMe_prompt"));
-            PromptResult k = ed.GetString(o);
+            PromptStringOptions options = new PromptStringOptions(texts.get("IDS_RunMe_prompt"));
+            PromptResult alias = ed.GetString(options);
 
-            if (k.Status != PromptStatus.OK)
+            if (alias.Status != PromptStatus.OK)
             {
                 return;
             }
 
-            List<string> s = AliasFinder.Find(k.StringResult);
+            List<string> keys = AliasFinder.Find(alias.StringResult);
 
-            if (s.Count == 0 || s == null)
+            if (keys.Count == 0 || keys == null)
             {
-                ed.WriteMessage(f.get("IDS_RunMe_NothingFound_warning"));
+                ed.WriteMessage(texts.get("IDS_RunMe_NothingFound_warning"));
                 return;
             }
 
             // Keys become keywords, shown split by "/" and passed split by spaces, so a key must
             // not contain spaces.
-            PromptKeywordOptions p = new PromptKeywordOptions(f.get("IDS_RunMe_Choose") +"["+(string.Join("/", s)+"]"),string.Join(" ", s));
-            PromptResult kw = ed.GetKeywords(p);
+            PromptKeywordOptions keywordOptions = new PromptKeywordOptions(texts.get("IDS_RunMe_Choose") +"["+(string.Join("/", keys)+"]"),string.Join(" ", keys));
+            PromptResult kw = ed.GetKeywords(keywordOptions);
             if (kw.Status != PromptStatus.OK)
             {
                 return;

@@ -68,13 +68,11 @@ namespace ZW_Maps.BDOT500 {
 
 		private ErrorStatus FormatTop() {
 			var top=tr.GetObject(Top,OpenMode.ForWrite) as Entity;
-			var res=GetTopDecorator().Decorate(top,ref tr);
-			return res;
+			return GetTopDecorator().Decorate(top,ref tr);
 		}
 		private ErrorStatus FormatBottom() {
 			var bottom=tr.GetObject(Bottom,OpenMode.ForWrite) as Entity;
-			var res=GetBottomDecorator().Decorate(bottom,ref tr);
-			return res;
+			return GetBottomDecorator().Decorate(bottom,ref tr);
 		}
 	}
 }
