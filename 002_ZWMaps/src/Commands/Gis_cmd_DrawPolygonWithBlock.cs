@@ -99,8 +99,6 @@ namespace ZW_Maps.Commands
                 {
                     BlockTableRecord entity
                       = BlockFactory.CreatePseudoAnonymous(NamePrefix, transaction);
-                    BlockDef blDef = new BlockDef(entity.ObjectId);
-
                     IdMapping mapping = new IdMapping();
 
                     // Deep clone with deferred translation false, so the copies are owned by the

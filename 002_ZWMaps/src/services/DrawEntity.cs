@@ -40,9 +40,7 @@ namespace ZW_Maps.services
             Block block = new Block(definisionEntity);
             block.Explode(out exploded);
             block.Erase();
-            
-            BlockDef def = new BlockDef(definisionEntity.BlockTableRecord);
-            
+
             // When the explode gives nothing, _result stays ObjectId.Null.
             if (exploded == null) return;
             if (exploded.Count == 0) return;

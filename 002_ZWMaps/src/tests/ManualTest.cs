@@ -112,8 +112,6 @@ namespace ZW_Maps.tests {
             drawer = new SlopeLinesDrawer(Top.ObjectId, Bottom.ObjectId, tr, new FixedSlopeStepCalculator(1.0));
 
             drawer.Evaluate();
-            var l = drawer.Lines;
-            
         }
 
         public override ErrorStatus Finalize()
