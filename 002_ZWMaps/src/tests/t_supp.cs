@@ -58,7 +58,7 @@ namespace ZW_Maps.tests
 
                     // Get the model space block record
                     BlockTableRecord acBlkTblRec = (BlockTableRecord)acBlkTbl[BlockTableRecord.ModelSpace].
-                        GetObject(OpenMode.ForWrite) as BlockTableRecord;
+                        GetObject(OpenMode.ForWrite);
 
                     // The reference is created at the origin, and the jig moves it to the point
                     // the user picks before it is appended.
