@@ -12,15 +12,15 @@ namespace ZW_Maps.BDOT500
     {
         public DeEgbt() : base()
         {
-            var innerPoy = new DeInternalPoligon(offset: 1f, lineWeight: LineWeight.LineWeight018);
-            innerPoy.Add(new DeColor(0, 0, 0));
+            var innerPoly = new DeInternalPoligon(offset: 1f, lineWeight: LineWeight.LineWeight018);
+            innerPoly.Add(new DeColor(0, 0, 0));
 
             var outerPoly = new DePoligon(lineWeight: LineWeight.LineWeight018);
             outerPoly.Add(new DeColor(0, 0, 0));
 
             // The outer outline is added before the inner line.
             Add(outerPoly);
-            Add(innerPoy);
+            Add(innerPoly);
         }
     }
 }

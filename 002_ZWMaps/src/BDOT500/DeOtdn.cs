@@ -43,9 +43,9 @@ namespace ZW_Maps.BDOT500
             dashL = 1.0;
         }
 
-        protected override ErrorStatus InsertSymbol(double curentDist)
+        protected override ErrorStatus InsertSymbol(double currentDist)
         {
-            ZwSoft.ZwCAD.Geometry.Point3d point1 = axis.GetPointAtDist(curentDist);
+            ZwSoft.ZwCAD.Geometry.Point3d point1 = axis.GetPointAtDist(currentDist);
             ZwSoft.ZwCAD.Geometry.Vector3d vector1 = axis.GetFirstDerivative(point1);
             // The tangent is rotated 45 degrees and normalised; each half-length is √2/2, so every
             // tick is about 1.41 long.
@@ -63,13 +63,13 @@ namespace ZW_Maps.BDOT500
 
             _items.Add(line.ObjectId);
 
-            double lenght = axis.GetDistanceAtParameter(axis.EndParam);
+            double length = axis.GetDistanceAtParameter(axis.EndParam);
 
             // The second tick, 1.0 further along, is skipped when it would fall beyond the curve
             // end; the first tick is always drawn.
-            if (curentDist + dashL < lenght)
+            if (currentDist + dashL < length)
             {
-                ZwSoft.ZwCAD.Geometry.Point3d point2 = axis.GetPointAtDist(curentDist + dashL);
+                ZwSoft.ZwCAD.Geometry.Point3d point2 = axis.GetPointAtDist(currentDist + dashL);
                 Line line2;
 
                 err = ZWLibrary.ZWDrawer.AddLine(point2 - vector1, point2 + vector1, _tr, out line2);

@@ -65,12 +65,12 @@ namespace ZW_Maps.BDOT500
 
         protected override double StartDist { get => 0.0; }
 
-        protected override ErrorStatus InsertSymbol(double curentDist)
+        protected override ErrorStatus InsertSymbol(double currentDist)
         {
-            ZwSoft.ZwCAD.Geometry.Point3d point1 = this.axis.GetPointAtDist(curentDist);
+            ZwSoft.ZwCAD.Geometry.Point3d point1 = this.axis.GetPointAtDist(currentDist);
             // The middle vertex sits at 1.5 along the link, and the side offset uses the tangent
             // there.
-            ZwSoft.ZwCAD.Geometry.Point3d point2 = this.axis.GetPointAtDist(curentDist + chainL * 0.5);
+            ZwSoft.ZwCAD.Geometry.Point3d point2 = this.axis.GetPointAtDist(currentDist + chainL * 0.5);
 
             ZwSoft.ZwCAD.Geometry.Vector3d vector1 = this.axis.GetFirstDerivative(point2);
             vector1 = vector1.GetPerpendicularVector();
@@ -78,7 +78,7 @@ namespace ZW_Maps.BDOT500
             // The offset is 0.5, half of chainW, so the link swings 1.0 from side to side.
             vector1 = vector1.MultiplyBy(chainW * 0.5);
 
-            ZwSoft.ZwCAD.Geometry.Point3d point3 = this.axis.GetPointAtDist(curentDist + chainL);
+            ZwSoft.ZwCAD.Geometry.Point3d point3 = this.axis.GetPointAtDist(currentDist + chainL);
 
             ZwSoft.ZwCAD.Geometry.Point3dCollection points = new ZwSoft.ZwCAD.Geometry.Point3dCollection();
             points.Add(point1 - vector1);

@@ -76,7 +76,7 @@ namespace ZW_Maps.BDOT500
         /// <summary>
         /// Placing symbols by distance is not used here; only the two end inserts are made.
         /// </summary>
-        protected override ErrorStatus InsertSymbol(double curentDist)
+        protected override ErrorStatus InsertSymbol(double currentDist)
         {
             return ErrorStatus.NotImplementedYet;
         }

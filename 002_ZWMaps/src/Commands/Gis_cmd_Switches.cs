@@ -68,13 +68,13 @@ namespace ZW_Maps.Commands
 
         private ErrorStatus KWordSelected(string KWord)
         {
-            int indexOfActvieWord = this.FindIndex(
+            int indexOfActiveWord = this.FindIndex(
                 delegate(Gis_cmd_Switch s){ return Equals(s.kword, KWord); });
-            if(indexOfActvieWord < 0)
+            if(indexOfActiveWord < 0)
             {
                 return ErrorStatus.WrongObjectType;
             }
-            return this[indexOfActvieWord].Draw();
+            return this[indexOfActiveWord].Draw();
         }
 
         /// <summary>

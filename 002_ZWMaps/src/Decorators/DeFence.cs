@@ -22,9 +22,9 @@ namespace ZW_Maps.Decorators
         /// Inserts one symbol at the given distance along the axis; Insert records its ID once so it
         /// is reported in Drawn.
         /// </summary>
-        protected override ErrorStatus InsertSymbol(double curentDist)
+        protected override ErrorStatus InsertSymbol(double currentDist)
         {
-            var p = axis.GetPointAtDist(curentDist);
+            var p = axis.GetPointAtDist(currentDist);
             BlockReference result;
             var r = Insert(p, out result);
             if (r != ErrorStatus.OK)

@@ -18,7 +18,7 @@ namespace ZW_Maps.Decorators
         protected Curve axis;
         protected double step;
 
-        protected abstract ErrorStatus InsertSymbol(double curentDist);
+        protected abstract ErrorStatus InsertSymbol(double currentDist);
         protected abstract double StartDist { get;}
 
         public override ErrorStatus Decorate(Entity entity, ref Transaction tr)

@@ -36,8 +36,8 @@ namespace ZW_Maps.services
         protected virtual void Explode()
         {
             ObjectIdCollection exploded;
-            BlockReference definisionEntity = sketch.AsBlock;
-            Block block = new Block(definisionEntity);
+            BlockReference definitionEntity = sketch.AsBlock;
+            Block block = new Block(definitionEntity);
             block.Explode(out exploded);
             block.Erase();
 

@@ -100,7 +100,7 @@ namespace ZW_Maps.services
             commitTransaction();
 
             // The next rubber band starts at the point just placed.
-            setNextBasesPoint(p0);
+            setNextBasePoint(p0);
             return err;
         }
 
@@ -115,13 +115,13 @@ namespace ZW_Maps.services
             entity.AddVertexAt(getPositionToInsertPoint(entity), PointExtender.As2D(px), 0,0,0);
             commitTransaction();
 
-            setNextBasesPoint(px);
+            setNextBasePoint(px);
         }
 
         protected virtual int getPositionToInsertPoint(Polyline poligon)
         {return poligon.NumberOfVertices;}
 
-        void setNextBasesPoint(Point3d px)
+        void setNextBasePoint(Point3d px)
         {
             pxOpts.BasePoint = px;
         }
