@@ -1,3 +1,4 @@
+using System;
 using ZW_Maps.services;
 using ZwSoft.ZwCAD.DatabaseServices;
 using ZwSoft.ZwCAD.Geometry;
@@ -25,7 +26,7 @@ namespace ZW_Maps.BDOT500 {
 				if(item is DeHatch) {
 					DeHatch h=item as DeHatch;
 					// Adds three quarters of pi, 135 degrees, to the direction angle.
-					angle+=2.356194490192345;
+					angle+=3*Math.PI/4;
 					h.SetAngleInRadians(angle);
 					// Only the first hatch decorator is turned.
 					break;
