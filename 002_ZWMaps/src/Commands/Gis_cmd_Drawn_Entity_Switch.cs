@@ -108,8 +108,8 @@ namespace ZW_Maps.Commands
                 blDef.Insert(ItemsToJoin, transaction);
                 transaction.Commit();
             }
-            // Always reports 0, whatever happened during insertion.
-            return 0;
+            // Always reports OK, whatever happened during insertion.
+            return ErrorStatus.OK;
         }
     }
 }
